@@ -1,0 +1,7 @@
+namespace Pelmeto
+{
+    public class Czas : Pelmeto.Utils.CzasU
+    {
+        
+    }
+}

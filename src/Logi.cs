@@ -1,0 +1,8 @@
+using Pelmeto.Utils;
+
+namespace Pelmeto
+{
+    class Logi : LogiU
+    {
+    }
+}
