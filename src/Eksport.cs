@@ -92,7 +92,7 @@ namespace Pelmeto
             sbPlik.Append(daneKh.Nazwa);
             sbPlik.Append("|");
             
-            string tmp = danePd.Miejscowosc;
+            string tmp = daneKh.Miejscowosc;
             if (tmp.Length > 32) tmp = tmp.Substring(0, 32);
 
             sbPlik.Append(tmp);

@@ -5,25 +5,19 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.XtraSplashScreen;
 using DevExpress.Utils;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors;
 using Pelmeto.Utils;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Layout;
-using DevExpress.XtraGrid.Views.BandedGrid;
-using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid;
 using InsERT;
 using DevExpress.XtraEditors.Repository;
-using QEksportSB.Logistyka;
 using DevExpress.Data;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraBars;
-using QEksportSB;
 using System.Threading;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraReports.UI;
@@ -85,6 +79,7 @@ namespace Pelmeto
                 mainView.RowStyle += new RowStyleEventHandler(mainView_RowStyle);
                 mainView.RowCellStyle += new RowCellStyleEventHandler(mainView_RowCellStyle);
                 mainView.ShowingEditor += new System.ComponentModel.CancelEventHandler(mainView_ShowingEditor);
+                mainView.PopupMenuShowing += new PopupMenuShowingEventHandler(mainView_PopupMenuShowing);
 
                 // Two extra detail levels are registered under the main view; they are read only
                 // and share the row indicator drawing of the main grid.
@@ -402,12 +397,13 @@ namespace Pelmeto
                         e.Menu.Items.Insert(0, new DXMenuItem("Przeglądaj", new EventHandler(llblPrzegladaj_OpenLink)));
                         break;
                     case eTabl.Zzzqa_Ama_ZlecProd:
+                        e.Menu.Items.Insert(0, new DXMenuItem("Drukuj etykiety", new EventHandler(drukujEtykiety_Click)));
                         e.Menu.Items.Insert(0, new DXMenuItem("Edytuj", new EventHandler(llblEdytuj_OpenLink), Pelmeto.Properties.Resources.edytuj16));
-                        e.Menu.Items.Insert(0, new DXMenuItem("Dodaj", new EventHandler(llblUsun_OpenLink), Pelmeto.Properties.Resources.dodaj16));
+                        e.Menu.Items.Insert(0, new DXMenuItem("Dodaj", new EventHandler(llblDodaj_OpenLink), Pelmeto.Properties.Resources.dodaj16));
                         break;
                     case eTabl.Zzzqa_Ama_UstUslug:
                         e.Menu.Items.Insert(0, new DXMenuItem("Edytuj", new EventHandler(llblEdytuj_OpenLink), Pelmeto.Properties.Resources.edytuj16));
-                        e.Menu.Items.Insert(0, new DXMenuItem("Dodaj", new EventHandler(llblUsun_OpenLink), Pelmeto.Properties.Resources.dodaj16));
+                        e.Menu.Items.Insert(0, new DXMenuItem("Dodaj", new EventHandler(llblDodaj_OpenLink), Pelmeto.Properties.Resources.dodaj16));
                         break;
                     case eTabl.Zzzqa_Ama_WydanieZewn:
                         e.Menu.Items.Insert(0, new DXMenuItem("Edytuj", new EventHandler(llblEdytuj_OpenLink), Pelmeto.Properties.Resources.edytuj16));

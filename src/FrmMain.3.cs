@@ -61,11 +61,6 @@ namespace Pelmeto
      foreach (en.Format d in Enum.GetValues(typeof(en.Format))) if (d!=en.Format.Wszystkie) dtable.Rows.Add(en.Get(d),(int)d);
      UstawFiltrLookUp(lookGrid2,dtable,rowPam[t.pa.PaLook2.ToString()],"value",false);
 
-     // These lines read txtGrid1's position before this case moves txtGrid1, so they use its
-     // previous Left.
-     llblZapiszDoPliku.Left=txtGrid1.Left+txtGrid1.Width+4*txtGrid1.Margin.Right;
-     llblZapiszZbiorczo.Left= llblZapiszDoPliku.Left + llblZapiszDoPliku.Width + 2 * llblZapiszDoPliku.Margin.Right;
-
      lblCheckCombo1.Visible=false; checkCombo1.Visible=false;
      lblCheckCombo2.Visible=false; checkCombo2.Visible=false;
 
@@ -83,6 +78,8 @@ namespace Pelmeto
      lblTxtGrid1.Left=lblGridMain.Left+lblGridMain.Width+10*lblGridMain.Margin.Right; lblTxtGrid1.Visible=true;
      txtGrid1.Left=lblTxtGrid1.Left+ lblTxtGrid1.Width + 2 * lblTxtGrid1.Margin.Right; txtGrid1.Width=200;
      txtGrid1.Text=rowPam[t.pa.PaTxt1.ToString()].ToString(); txtGrid1.Visible=true;
+     llblZapiszDoPliku.Left=txtGrid1.Left+txtGrid1.Width+4*txtGrid1.Margin.Right;
+     llblZapiszZbiorczo.Left= llblZapiszDoPliku.Left + llblZapiszDoPliku.Width + 2 * llblZapiszDoPliku.Margin.Right;
 
      // Sets the default period to the year. The saved dates below replace it when they are
      // present.

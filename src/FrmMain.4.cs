@@ -562,12 +562,11 @@ namespace Pelmeto
                         else
                         {
                             // When the old row is gone, the old position is used if it still
-                            // exists. Otherwise the handle is set to RowCount, one past the last
-                            // row.
+                            // exists. Otherwise the last row is focused.
                             if (flRodlo < mainView.RowCount)
                                 mainView.FocusedRowHandle = flRodlo;
                             else
-                                mainView.FocusedRowHandle = mainView.RowCount;
+                                mainView.FocusedRowHandle = mainView.RowCount - 1;
                         }
                     }
                 }

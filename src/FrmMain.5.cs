@@ -14,7 +14,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraTab;
 using Pelmeto.Utils;
 
 using InsERT;
@@ -153,8 +152,7 @@ namespace Pelmeto
 									daneKh.KodPocztowy = trans.Rows[0][gtU.adr.NrSeryjny.ToString()].ToString();
 
 									// One transfer per settlement. The title is the text box value
-									// followed directly by the settlement number, with no
-									// separator.
+									// followed by the settlement number.
 									if (typZapisu == en.TypZapisu.Pojedynczo)
 									{
 										foreach (DataRow row in trans.Rows)
@@ -162,7 +160,7 @@ namespace Pelmeto
 											decimal kwota = (decimal)row[en.Get(en.Rozrachunki.KwotaPrzelewu)];
 											if (kwota > 0)
 											{
-												string wartoscTytulemu = txtGrid1.Text + row[en.Get(en.Rozrachunki.Nr)];
+												string wartoscTytulemu = txtGrid1.Text + " " + row[en.Get(en.Rozrachunki.Nr)];
 												ZapiszWierszPrzelewu(formatZapisu, daneRealizator, daneKh, wartoscTytulemu, kwota, sbPlik);
 											}
 										}
@@ -324,6 +322,20 @@ namespace Pelmeto
 			}
 		}
 
+		private en.TypEtykiety typEtykiety;
+
+		private void drukujEtykiety_Click(object sender, EventArgs e)
+		{
+			DataRow[] rowsChecked = (gridMain.DataSource as DataTable).Select("colCheck = 1");
+			if (rowsChecked.Length == 0) MsgU.UwagaStandart("Brak zaznaczonych wierszy");
+			else using (FrmWyborTypuDrukuEtykiet frm = new FrmWyborTypuDrukuEtykiet())
+				if (frm.ShowDialog() == DialogResult.OK)
+				{
+					typEtykiety = frm.TypEtykiety;
+					Drukowanie(rowsChecked, eDruk.ZlecenieNaklejka, string.Empty);
+				}
+		}
+
 		/// <summary>
 		/// Funkcja przeprowadza działania wg podanych kryteriów
 		/// </summary>
@@ -439,7 +451,7 @@ namespace Pelmeto
 						DataTable dtZlecInfo = MsSqlU.ExeComToDataTable(sqlZpInfo);
 						foreach(DataRow rowLabel in dtZlecInfo.Rows)
 						{
-							zam = new RepZlecenieEtykieta((int)rowLabel["Id"], en.TypEtykiety.ZNazwa);
+							zam = new RepZlecenieEtykieta((int)rowLabel["Id"], typEtykiety);
 							Report0.Drukowanie(zam, sdAppend, path, zam.DisplayName, false, this);
 						}
 					}

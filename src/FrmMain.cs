@@ -1,21 +1,15 @@
 namespace Pelmeto
 {
     using System.Windows.Forms;
-    using DbTab;
-    using DBPracownicy;
     using DevExpress.Utils;
     using DevExpress.XtraBars;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.DXErrorProvider;
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Grid;
-    using DevExpress.XtraGrid.Views.Layout;
     using DevExpress.XtraNavBar;
     using InsERT;
-    using Klasa;
     using Pelmeto.Utils;
-    using QUtils;
-    using QUtils.Klasy;
     using System;
     using System.ComponentModel;
     using System.Media;
@@ -23,11 +17,6 @@ namespace Pelmeto
 
     public partial class FrmMain : FrmStandart
     {
-        /// <summary>
-        /// Instance created at construction, so every FrmMain starts with its own non-null eTabl
-        /// rather than one shared across windows.
-        /// </summary>
-        private eTabl _flTabl = new eTabl();
         /// <summary>
         /// Starts false; a field default, so no constructor step is needed to reset it.
         /// </summary>
@@ -56,7 +45,6 @@ namespace Pelmeto
         private BarButtonItem bbUstWyjscie;
         private BarButtonItem butUstParPolacz1;
         private BarButtonItem butUstWyjscie;
-        private IContainer components;
         private PanelControl panelControl1;
         private DXValidationProvider Validator;
         private BarSubItem barSubItem3;

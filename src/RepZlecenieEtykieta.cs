@@ -20,43 +20,43 @@ namespace Pelmeto
         /// <param name="idPozZlec">
         /// Id pozycji zlecenia produkcyjnego
         /// </param>
-        public RepZlecenieEtykieta(int idPozZlec, LabelCatalog.TypEtykiety typEtykiety)
+        public RepZlecenieEtykieta(int idPozZlec, en.TypEtykiety typEtykiety)
         {
             // inicjalizacja komponentów - wymagane przez designer
             InitializeComponent();
 
             // pobranie z bazy informacji dotyczących danej pozycji zlecenia produkcyjnego
             string sql = String.Concat(
-                "SELECT ", PermissionMapping.ProdOrderItem.ZpiId,
-                ", ", PermissionMapping.ProdOrderItem.ZpiIlosc,
-                ", ", PermissionMapping.ProdOrderItem.ZpiIloscDodatk,
-                ", ", PermissionMapping.ProdOrder.ZpNumerPelny, 
-                ", ", PermissionMapping.ProdOrder.ZpDataKoncRealiz, 
-                ", ", FieldCodes.ItemFields.Nazwa, 
-                ", ", FieldCodes.ItemFields.Kod,
-                ", ", FieldCodes.OrderFields.Opis,
-                ", ", FieldCodes.AddressFields.NazwaPelna,
-                ", ", FieldCodes.AddressFields.Akronim, 
-                ", ", FieldCodes.SqlColumn.Nazwisko, " + ' ' + ", FieldCodes.SqlColumn.Imie, " AS 'Użytkownik'",
+                "SELECT ", t.zpi.ZpiId,
+                ", ", t.zpi.ZpiIlosc,
+                ", ", t.zpi.ZpiIloscDodatk,
+                ", ", t.zp.ZpNumerPelny, 
+                ", ", t.zp.ZpDataKoncRealiz, 
+                ", ", gtU.tw.tw_Nazwa, 
+                ", ", gtU.tw.tw_Symbol,
+                ", ", gtU.ob.Opis,
+                ", ", gtU.adr.adr_NazwaPelna,
+                ", ", gtU.adr.adr_Symbol, 
+                ", ", gtU.uz.uz_Nazwisko, " + ' ' + ", gtU.uz.uz_Imie, " AS 'Użytkownik'",
                 " FROM ", eTabl.Zzzqa_Ama_ZlecProdItem, ", ", eTabl.Zzzqa_Ama_ZlecProd,
-                ", ", FieldCodes.ProductionFields.Pozycje, ", ", FieldCodes.ProductionFields.Towary,
-                ", ", FieldCodes.ProductionFields.Dokumenty, ", ", FieldCodes.ProductionFields.Adresy,
-                ", ", FieldCodes.ProductionFields.Uzytkownicy,
-                " WHERE ", PermissionMapping.ProdOrderItem.ZpiId, " = ", idPozZlec,
-                " AND ", PermissionMapping.ProdOrder.ZpId, " = ", PermissionMapping.ProdOrderItem.ZpiIdZlecProd,
-                " AND ", FieldCodes.OrderFields.Id, " = ", PermissionMapping.ProdOrderItem.ZpiIdDokPoz,
-                " AND ", FieldCodes.ItemFields.Id, " = ", FieldCodes.OrderFields.IdTowaru,
-                " AND ", FieldCodes.DocumentFields.Id, " = ", FieldCodes.OrderFields.IdDokumentu,
-                " AND ", FieldCodes.AddressFields.IdObiektu, " = ", FieldCodes.DocumentFields.IdOdbiorcy,
-                " AND ", FieldCodes.AddressFields.TypAdresu, " = 1", 
-                " AND ", FieldCodes.SqlColumn.Id, " = ", PermissionMapping.ProdOrder.ZpIdPracownika);
+                ", ", gtU.na.dok_Pozycja, ", ", gtU.na.tw__Towar,
+                ", ", gtU.na.dok__Dokument, ", ", gtU.na.adr__Ewid,
+                ", ", gtU.na.pd_Uzytkownik,
+                " WHERE ", t.zpi.ZpiId, " = ", idPozZlec,
+                " AND ", t.zp.ZpId, " = ", t.zpi.ZpiIdZlecProd,
+                " AND ", gtU.ob.idPozycji, " = ", t.zpi.ZpiIdDokPoz,
+                " AND ", gtU.tw.tw_Id, " = ", gtU.ob.idTowaru,
+                " AND ", gtU.dok.id, " = ", gtU.ob.idDokumentu,
+                " AND ", gtU.adr.adr_IdObiektu, " = ", gtU.dok.idOdbiorcy,
+                " AND ", gtU.adr.adr_TypAdresu, " = 1", 
+                " AND ", gtU.uz.uz_Id, " = ", t.zp.ZpIdPracownika);
 
             // pobranie tabeli z wynikiem
             System.Data.DataRow drDanePozZlec = Utils.MsSqlU.ExeComToDataRow(sql);
 
             //// sklejanie informacji
             // data produkcji
-            var dataProdukcji = drDanePozZlec[PermissionMapping.ProdOrder.ZpDataKoncRealiz.ToString()];
+            var dataProdukcji = drDanePozZlec[t.zp.ZpDataKoncRealiz.ToString()];
             // The completion date can come back as a non-date value such as DBNull. Only a
             // DateTime is formatted, as year-month-day with four, two and two digits; anything
             // else leaves the cell empty instead of failing.
@@ -65,43 +65,43 @@ namespace Pelmeto
                 : "";
 
             // numer zlecenia produkcyjnego
-            cellNrZlecenia.Text = (string) drDanePozZlec[PermissionMapping.ProdOrder.ZpNumerPelny.ToString()];
+            cellNrZlecenia.Text = (string) drDanePozZlec[t.zp.ZpNumerPelny.ToString()];
 
             // nazwa detalu
-            cellNazwaDetalu.Text = String.Concat(drDanePozZlec[FieldCodes.ItemFields.Nazwa.ToString()],
-                Environment.NewLine, drDanePozZlec[FieldCodes.OrderFields.Opis.ToString()]);
+            cellNazwaDetalu.Text = String.Concat(drDanePozZlec[gtU.tw.tw_Nazwa.ToString()],
+                Environment.NewLine, drDanePozZlec[gtU.ob.Opis.ToString()]);
 
             // ilość + dodatkowo ilość
-            decimal ilDodatkowo = (decimal) drDanePozZlec[PermissionMapping.ProdOrderItem.ZpiIloscDodatk.ToString()];
+            decimal ilDodatkowo = (decimal) drDanePozZlec[t.zpi.ZpiIloscDodatk.ToString()];
 
             // The extra quantity is appended only when it is positive: 1200 and 50 print as "1,200
             // + 50" under en-US, and 1200 and 0 print as "1,200". N0 drops decimals and uses the
             // current culture's group separator. Both casts throw if the column is DBNull.
-            cellIlosc.Text = ((decimal) drDanePozZlec[PermissionMapping.ProdOrderItem.ZpiIlosc.ToString()]).ToString("N0") +
+            cellIlosc.Text = ((decimal) drDanePozZlec[t.zpi.ZpiIlosc.ToString()]).ToString("N0") +
                              (ilDodatkowo > 0 ? " + " + ilDodatkowo.ToString("N0") : "");
 
             // operator
             cellOperator.Text = drDanePozZlec["Użytkownik"].ToString();
             // The ZNazwa label type prints the customer's full name. Every other type prints the
             // symbol instead.
-            if (typEtykiety == LabelCatalog.TypEtykiety.ZNazwa)
+            if (typEtykiety == en.TypEtykiety.ZNazwa)
             {
                 // nazwa firmy
-                cellNazwaFirmy.Text = drDanePozZlec[FieldCodes.AddressFields.NazwaPelna.ToString()].ToString();
+                cellNazwaFirmy.Text = drDanePozZlec[gtU.adr.adr_NazwaPelna.ToString()].ToString();
             }
             else
             {
                 // nazwa firmy
-                cellNazwaFirmy.Text = drDanePozZlec[FieldCodes.AddressFields.Akronim.ToString()].ToString();
+                cellNazwaFirmy.Text = drDanePozZlec[gtU.adr.adr_Symbol.ToString()].ToString();
                 // The designer caption reads "Nazwa firmy:", which fits only the full name, so the
                 // caption is switched to match the symbol.
                 cellLblNazwaFirmy.Text = "Symbol firmy:";
             }
 
             // wyświetlenie 
-            base.DisplayName = drDanePozZlec[PermissionMapping.ProdOrder.ZpNumerPelny.ToString()].ToString().Replace("/", "-") +
-                               "_" + drDanePozZlec[FieldCodes.ItemFields.Kod.ToString()].ToString().Replace("/", "-")
-                                   .Replace(" ", "-").Replace("\\", "-") + "_" + drDanePozZlec[PermissionMapping.ProdOrderItem.ZpiId.ToString()];
+            base.DisplayName = drDanePozZlec[t.zp.ZpNumerPelny.ToString()].ToString().Replace("/", "-") +
+                               "_" + drDanePozZlec[gtU.tw.tw_Symbol.ToString()].ToString().Replace("/", "-")
+                                   .Replace(" ", "-").Replace("\\", "-") + "_" + drDanePozZlec[t.zpi.ZpiId.ToString()];
         }
 
 

@@ -9,7 +9,7 @@ namespace Pelmeto
     /// Static lookups from option enums to Polish display texts. Unmatched values give "" unless a
     /// method states another default.
     /// </summary>
-    public class LabelCatalog : enu
+    public class en : enu
     {
         /// <summary> File filters </summary>
         public static string GetFileFilter(Format item)
@@ -321,9 +321,9 @@ namespace Pelmeto
         /// or Wszystkie the symbol follows the cut type, so (Ciecie, CiecieWoda) gives "W". A cut
         /// type of Wszystkie gives "".
         /// </summary>
-        public static string GetSymbol(ServiceKind rodzaj, TypCiecia typCiecia)
+        public static string GetSymbol(RodzajUslugi rodzaj, TypCiecia typCiecia)
         {
-            if (rodzaj == ServiceKind.Giecie) return "G"; else
+            if (rodzaj == RodzajUslugi.Giecie) return "G"; else
             switch (typCiecia)
             {
                 case TypCiecia.CiecieLaserem: return "L";
@@ -333,18 +333,18 @@ namespace Pelmeto
             return "";
         }
 
-        public enum ServiceKind
+        public enum RodzajUslugi
         {
             Wszystkie, 
             Ciecie, Giecie
         }
-        public static string Get(ServiceKind item)
+        public static string Get(RodzajUslugi item)
         {
             switch (item)
             {
-                case ServiceKind.Wszystkie: return "(wszystkie)";
-                case ServiceKind.Ciecie: return "Cięcie";
-                case ServiceKind.Giecie: return "Gięcie";
+                case RodzajUslugi.Wszystkie: return "(wszystkie)";
+                case RodzajUslugi.Ciecie: return "Cięcie";
+                case RodzajUslugi.Giecie: return "Gięcie";
             }
             return "";
         }
@@ -356,24 +356,24 @@ namespace Pelmeto
         {
             switch (item)
             {
-                case eTabl.Zzzqa_Gartaro_ZlecProd: return PermissionMapping.ProdOrder.ZpId.ToString();
-                case eTabl.Zzzqa_Gartaro_ZlecProdItem: return PermissionMapping.ProdOrderItem.ZpiId.ToString();
-                case eTabl.Zzzqa_Gartaro_WydanieZewn: return PermissionMapping.wz.WzId.ToString();
-                case eTabl.Zzzqa_Gartaro_WydanieZewnItem: return PermissionMapping.wzi.WziId.ToString();
-                case eTabl.Zzzqa_Gartaro_UstUslug: return PermissionMapping.uu.UuId.ToString();
+                case eTabl.Zzzqa_Ama_ZlecProd: return t.zp.ZpId.ToString();
+                case eTabl.Zzzqa_Ama_ZlecProdItem: return t.zpi.ZpiId.ToString();
+                case eTabl.Zzzqa_Ama_WydanieZewn: return t.wz.WzId.ToString();
+                case eTabl.Zzzqa_Ama_WydanieZewnItem: return t.wzi.WziId.ToString();
+                case eTabl.Zzzqa_Ama_UstUslug: return t.uu.UuId.ToString();
             }
             return "";
         }
         /// <summary>
         /// "(dowolny)" is the any-value entry for this filter, in place of "(wszystkie)".
         /// </summary>
-        public static string Get(CustomerActivity item)
+        public static string Get(eTypAktywnKh item)
         {
             switch (item)
             {
-                case CustomerActivity.Dowolny: return "(dowolny)";
-                case CustomerActivity.Aktywny: return "Aktywny";
-                case CustomerActivity.Nieaktywny: return "Nieaktywny";
+                case eTypAktywnKh.Dowolny: return "(dowolny)";
+                case eTypAktywnKh.Aktywny: return "Aktywny";
+                case eTypAktywnKh.Nieaktywny: return "Nieaktywny";
             }
             return "";
         }
@@ -444,13 +444,13 @@ namespace Pelmeto
             switch (item)
             {
                 case eTabl.Zest_Rozrachunki: return "Rozrachunki";
-                case eTabl.Zzzqa_Gartaro_ZlecProdItem: return "Zlecenia produkcyjne - pozycja";
-                case eTabl.Zzzqa_Gartaro_ZlecProd: return "Zlecenia produkcyjne";
-                case eTabl.Zzzqa_Gartaro_WydanieZewn: return "Wydania zewnętrzne";
-                case eTabl.Zzzqa_Gartaro_WydanieZewnItem: return "Wydania zewnętrzne - pozycja";
-                case eTabl.Zzzqa_Gartaro_Uprawnienia: return "Uprawnienia pracowników";
-                case eTabl.Zzzqa_Gartaro_Dziennik: return "Dziennik zdarzeń";
-                case eTabl.Zzzqa_Gartaro_UstUslug: return "Ustawienia usług";
+                case eTabl.Zzzqa_Ama_ZlecProdItem: return "Zlecenia produkcyjne - pozycja";
+                case eTabl.Zzzqa_Ama_ZlecProd: return "Zlecenia produkcyjne";
+                case eTabl.Zzzqa_Ama_WydanieZewn: return "Wydania zewnętrzne";
+                case eTabl.Zzzqa_Ama_WydanieZewnItem: return "Wydania zewnętrzne - pozycja";
+                case eTabl.Zzzqa_Ama_Uprawnienia: return "Uprawnienia pracowników";
+                case eTabl.Zzzqa_Ama_Dziennik: return "Dziennik zdarzeń";
+                case eTabl.Zzzqa_Ama_UstUslug: return "Ustawienia usług";
 
                 // Tables without a case fall back to "Nie wybrano", unlike most lookups here,
                 // which return "".

@@ -1,0 +1,6 @@
+namespace Pelmeto.Utils
+{
+    public class LogiU
+    {
+    }
+}
