@@ -33,7 +33,7 @@ namespace Pelmeto.Utils
                     var b = new MySqlConnectionStringBuilder
                     {
                         Database = c.msDatabase, UserID = c.msUser, Password = c.msPassword,
-                        AllowUserVariables = true, TreatTinyAsBoolean = true, CharacterSet = "utf8mb4"
+                        AllowUserVariables = true, TreatTinyAsBoolean = true, NoBackslashEscapes = true, CharacterSet = "utf8mb4"
                     };
                     int i = serwer.LastIndexOfAny(new[] { ',', ':' });
                     uint port;
@@ -80,8 +80,6 @@ namespace Pelmeto.Utils
                     using (var cmd = new MySqlCommand(sql, con))
                     {
                         for (int i = 0; args != null && i < args.Length; i++) cmd.Parameters.AddWithValue("@p" + i, args[i] ?? DBNull.Value);
-                        // Server-side prepared: values go unescaped, whatever the session's sql_mode.
-                        if (cmd.Parameters.Count > 0) cmd.Prepare();
                         return f(cmd);
                     }
                 }

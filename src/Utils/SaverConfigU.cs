@@ -41,8 +41,8 @@ namespace Pelmeto.Utils
             }
         }
 
-        // Plik=<file> reads that file; connection arguments override it and turn off saving;
-        // without connection arguments the file (default: Pelmeto.config.xml next to the program) is read and saved.
+        // Arguments apply in their order: Plik=<file> names the config file that is saved after connecting and
+        // reads it when it exists; without arguments the default file (Pelmeto.config.xml next to the program) is used.
         public static void ReadStartArgs(string[] args)
         {
             var pary = new List<KeyValuePair<enu.eArgKeys, string>>();
@@ -55,11 +55,16 @@ namespace Pelmeto.Utils
                 if (nazwa != null)
                     pary.Add(new KeyValuePair<enu.eArgKeys, string>((enu.eArgKeys)Enum.Parse(typeof(enu.eArgKeys), nazwa), BezCudzyslowow(s.Substring(i + 1))));
             }
-            string plik = pary.Where(p => p.Key == enu.eArgKeys.Plik).Select(p => p.Value.Trim()).LastOrDefault();
-            FileName = !string.IsNullOrEmpty(plik) ? Path.GetFullPath(plik) : DomyslnyPlik;
-            saveFileConfig = pary.All(p => p.Key == enu.eArgKeys.Plik);
-            ConfigU c = (plik != null || saveFileConfig) && File.Exists(FileName) ? ReadFromFile(FileName) : new ConfigU();
-            foreach (var p in pary) Ustaw(c, p.Key, Haslo(p.Key) ? SzyfrHaslaU.OdKoduj(p.Value) : p.Value);
+            FileName = DomyslnyPlik;
+            saveFileConfig = pary.Count == 0 || pary.Any(p => p.Key == enu.eArgKeys.Plik);
+            ConfigU c = pary.Count == 0 && File.Exists(FileName) ? ReadFromFile(FileName) : new ConfigU();
+            foreach (var p in pary)
+                if (p.Key != enu.eArgKeys.Plik) Ustaw(c, p.Key, Haslo(p.Key) ? SzyfrHaslaU.OdKoduj(p.Value) : p.Value);
+                else if (p.Value.Trim().Length > 0)
+                {
+                    FileName = Path.GetFullPath(p.Value.Trim());
+                    if (File.Exists(FileName)) c = ReadFromFile(FileName);
+                }
             config = c;
         }
 

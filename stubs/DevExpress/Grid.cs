@@ -137,6 +137,11 @@ namespace DevExpress.XtraGrid.Views.Base
 
 namespace DevExpress.XtraGrid.Columns
 {
+    public class GridColumnCollection : DXCollection<GridColumn>
+    {
+        public GridColumn this[string fieldName] { get { return this.FirstOrDefault(c => c.FieldName == fieldName); } }
+    }
+
     public class OptionsColumn
     {
         bool edit = true;
@@ -328,7 +333,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal DataView Data => data;
         internal DataRowView FocusedRow => RowAt(FocusedRowHandle);
 
-        public DXCollection<GridColumn> Columns { get; } = new DXCollection<GridColumn>();
+        public GridColumnCollection Columns { get; } = new GridColumnCollection();
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
         public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
         public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();

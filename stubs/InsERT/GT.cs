@@ -18,7 +18,7 @@ namespace InsERT
         // Returns a Subiekt or a Rewizor (as Produkt says); throws when the database or the operator login fails.
         public Aplikacja Uruchom()
         {
-            var cs = new MySqlConnectionStringBuilder { Server = (Serwer ?? "").Trim(), Database = Baza, UserID = Uzytkownik, Password = UzytkownikHaslo };
+            var cs = new MySqlConnectionStringBuilder { Server = (Serwer ?? "").Trim(), Database = Baza, UserID = Uzytkownik, Password = UzytkownikHaslo, NoBackslashEscapes = true };
             int i = cs.Server.LastIndexOfAny(new[] { ',', ':' });   // "host,port" as SQL Server names it, or "host:port"
             if (i > 0 && uint.TryParse(cs.Server.Substring(i + 1), out uint port)) { cs.Port = port; cs.Server = cs.Server.Substring(0, i); }
             var con = new MySqlConnection(cs.ConnectionString);

@@ -88,7 +88,7 @@ namespace DevExpress.XtraReports.UI
 
         public XRControl() { Controls = new XRControlCollection(this); }
         public string Name { get; set; }
-        public virtual float Dpi { get; set; } = 100f;
+        public float Dpi { get; set; } = 100f;
         public XRControl Parent { get; internal set; }
         public XRControlCollection Controls { get; }
         public PointFloat LocationFloat { get; set; }

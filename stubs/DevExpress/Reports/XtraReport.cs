@@ -386,7 +386,7 @@ namespace DevExpress.XtraReports.UI
                     using (var d = new SaveFileDialog { Filter = "PDF|*.pdf", FileName = DisplayName + ".pdf" })
                         if (d.ShowDialog(f) == DialogResult.OK) ExportToPdf(d.FileName);
                 });
-                f.KeyDown += (s, e) => { if (e.KeyCode == Keys.PageDown) Show(1); else if (e.KeyCode == Keys.PageUp) Show(-1); };
+                f.KeyDown += (s, e) => { if (e.KeyCode == Keys.PageDown) Show(1); else if (e.KeyCode == Keys.PageUp) Show(-1); else if (e.KeyCode == Keys.Escape) f.Close(); };
                 panel.Controls.Add(pb);
                 f.Controls.Add(panel);
                 f.Controls.Add(tool);
