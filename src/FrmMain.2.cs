@@ -519,6 +519,7 @@ namespace Pelmeto
 
                 lookGrid2.Enabled = true;
                 lblComboGrid2.Enabled = true;
+                lblTxtGrid1.Visible = txtGrid1.Visible = llblZapiszZbiorczo.Visible = lblLookGrid4.Visible = lookGrid4.Visible = _flTabl == eTabl.Zest_Rozrachunki; // settlements-only filters and link
                 lblGridMain.Text = en.Get(this.FlTabl);
 
                 UstawPomoc();

@@ -101,6 +101,7 @@ namespace Pelmeto
      lblComboGrid2.Text="Typ cięcia:";
      lblComboGrid2.Left=lookGrid1.Left+lookGrid1.Width+4*lookGrid1.Margin.Right; lblComboGrid2.Visible=true;
      lookGrid2.Left=lblComboGrid2.Left+lblComboGrid2.Width+2*lblComboGrid2.Margin.Right; lookGrid2.Width=120;
+     lblComboGrid2.Top=lblComboGrid1.Top; lookGrid2.Top=lookGrid1.Top; // on the kind's row, not over the links Usuń and Drukuj
      dt=new DataTable();
      dt.Columns.Add("typ",typeof(string));
      dt.Columns.Add("value",typeof(int));

@@ -135,7 +135,7 @@ namespace Pelmeto
 								if (formatZapisu == en.Format.BZWBK24)
 								{
 									if (!filePath.EndsWith(".txt")) filePath += ".txt";
-									sbPlik.AppendLine("3220106|1");
+									sbPlik.Append("3220106|1\r\n");
 								}
 								#endregion
 

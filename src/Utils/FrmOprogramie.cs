@@ -10,10 +10,10 @@ namespace Pelmeto.Utils
         public FrmOprogramie()
         {
             Text = "O programie";
-            ClientSize = new Size(340, 100);
+            ClientSize = new Size(340, 116);
             Controls.Add(new Label
             {
-                Location = new Point(12, 12), Size = new Size(316, 40),
+                Location = new Point(12, 12), Size = new Size(316, 56),
                 Text = GloU.NazwaWersjaProg() + Environment.NewLine + "Wydruki zleceń produkcyjnych, wydań zewnętrznych i etykiet."
             });
             btnCancel.Visible = false;

@@ -20,14 +20,14 @@ namespace Pelmeto.Utils
 
         public static ConnectionState ConnectState { get { return con == null ? ConnectionState.Closed : con.State; } }
 
-        // Opens a new connection from the settings (any previous one is closed first); false on failure.
+        // Opens a new connection from the settings and then closes the previous one; false on failure (the previous one stays).
         public static bool Start(ConfigU c)
         {
             lock (zamek)
             {
+                MySqlConnection nowe = null;
                 try
                 {
-                    if (con != null) con.Close();
                     string serwer = c == null ? "" : c.msServer.Trim();
                     if (serwer.Length == 0) throw new ArgumentException("Nie podano nazwy serwera.");
                     var b = new MySqlConnectionStringBuilder
@@ -39,18 +39,21 @@ namespace Pelmeto.Utils
                     uint port;
                     if (i > 0 && uint.TryParse(serwer.Substring(i + 1), out port)) { b.Port = port; serwer = serwer.Substring(0, i); }
                     b.Server = serwer;
-                    con = new MySqlConnection(b.ConnectionString);
-                    con.StateChange += (s, e) => { var h = ConnectStateChange; if (h != null) h(s, e); };
-                    con.Open();
-                    using (var cmd = new MySqlCommand("SET SESSION sql_mode = CONCAT(@@sql_mode, ',NO_BACKSLASH_ESCAPES')", con))
+                    nowe = new MySqlConnection(b.ConnectionString);
+                    nowe.Open();
+                    using (var cmd = new MySqlCommand("SET SESSION sql_mode = CONCAT(@@sql_mode, ',NO_BACKSLASH_ESCAPES')", nowe))
                         cmd.ExecuteNonQuery();
+                    if (con != null) con.Close();
+                    con = nowe;
+                    con.StateChange += (s, e) => { var h = ConnectStateChange; if (h != null) h(s, e); };
+                    if (ConnectStateChange != null) ConnectStateChange(con, new StateChangeEventArgs(ConnectionState.Closed, ConnectionState.Open));
                     OstatniBlad = "";
                     return true;
                 }
                 catch (Exception ex)
                 {
                     OstatniBlad = ex.Message;
-                    if (con != null) con.Close();
+                    if (nowe != null) nowe.Dispose();
                     return false;
                 }
             }

@@ -174,7 +174,19 @@ namespace DevExpress.XtraEditors.Repository
 
 namespace DevExpress.XtraEditors
 {
-    public class XtraForm : Form { }
+    // Mono's Application.Exit raises FormClosing but then closes and disposes each form without FormClosed;
+    // FormClosed is raised here before disposing, as .NET raises it.
+    public class XtraForm : Form
+    {
+        bool exitClosing;
+        protected override void OnFormClosing(FormClosingEventArgs e) { base.OnFormClosing(e); exitClosing = e.CloseReason == CloseReason.ApplicationExitCall && !e.Cancel; }
+        protected override void OnFormClosed(FormClosedEventArgs e) { exitClosing = false; base.OnFormClosed(e); }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && exitClosing) OnFormClosed(new FormClosedEventArgs(CloseReason.ApplicationExitCall));
+            base.Dispose(disposing);
+        }
+    }
 
     public class SimpleButton : Button { }
 

@@ -268,6 +268,28 @@ namespace DevExpress.XtraGrid.Views.Grid
     public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);
     public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
 
+    // Mono's combo cell shows the raw value and hands back the picked text: a lookup cell shows DisplayMember
+    // and stores the ValueMember of the row showing it.
+    sealed class LookupCell : DataGridViewComboBoxCell
+    {
+        internal RepositoryItemLookUpEdit Lu;
+        protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+        {
+            object f = base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+            return Lu == null ? f : Lu.DisplayText(value);
+        }
+        // Mono paints the text over the whole measured width: it is kept left of the drop-down button.
+        protected override Rectangle GetContentBounds(Graphics graphics, DataGridViewCellStyle cellStyle, int rowIndex)
+        {
+            Rectangle r = base.GetContentBounds(graphics, cellStyle, rowIndex);
+            r.Width = Math.Max(0, Math.Min(r.Width, (OwningColumn?.Width ?? r.Width) - 20));
+            return r;
+        }
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            => Lu == null ? base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter)
+                : Lu.Rows.Cast<object>().Where(r => Lu.TextOf(r) == Convert.ToString(formattedValue)).Select(Lu.ValueOf).FirstOrDefault() ?? DBNull.Value;
+    }
+
     public class GridView : BaseView
     {
         readonly DataGridView grid = new DataGridView
@@ -321,6 +343,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.MouseUp += (s, e) =>
             {
                 if (e.Button != MouseButtons.Right) return;
+                // A column header's menu hides that column, as DevExpress's column menu does.
+                DataGridView.HitTestInfo hh = grid.HitTest(e.X, e.Y);
+                if (hh.Type == DataGridViewHitTestType.ColumnHeader && ColumnAt(hh.ColumnIndex) is GridColumn kol)
+                {
+                    new ContextMenuStrip { Items = { new ToolStripMenuItem("Ukryj tę kolumnę", null, (s2, e2) => kol.Visible = false) } }.Show(grid, e.Location);
+                    return;
+                }
                 GridHitInfo hi = Hit(e.Location);
                 if (hi.InRow) FocusedRowHandle = hi.RowHandle;
                 var a = new PopupMenuShowingEventArgs(new GridViewMenu(this), hi);
@@ -502,7 +531,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             int n = grid.Rows.Count;
             if (n == 0 || n != RowCount) return;
             DataGridViewColumn c = grid.CurrentCell?.OwningColumn;
-            if (c == null || !c.Visible) c = grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+            if (c == null || !c.Visible) c = grid.Columns.Cast<DataGridViewColumn>().Where(x => x.Visible).OrderBy(x => x.DisplayIndex).FirstOrDefault();
             if (c == null) return;
             try { grid.CurrentCell = grid[c.Index, Math.Max(0, Math.Min(focus, n - 1))]; pending = false; }
             catch (InvalidOperationException) { }
@@ -525,8 +554,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                         edits[key] = rep = a.RepositoryItem;
                     }
                     if (rep is RepositoryItemLookUpEdit lu && !(grid[col.Index, i] is DataGridViewComboBoxCell))
-                        grid[col.Index, i] = new DataGridViewComboBoxCell
+                        grid[col.Index, i] = new LookupCell
                         {
+                            Lu = lu,
                             DataSource = DxData.Rows(lu.DataSource), DisplayMember = lu.DisplayMember, ValueMember = lu.ValueMember,
                             FlatStyle = FlatStyle.Flat, DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing
                         };
