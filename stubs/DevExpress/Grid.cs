@@ -602,7 +602,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                 c.Col.Width = Math.Max(c.W, c.Col.MinimumWidth);
                 c.Col.Visible = c.Index >= 0;
                 if (!(c.Col is DataGridViewCheckBoxColumn)) c.Col.ReadOnly = !CanEdit(c);
-                c.Col.DisplayIndex = i;
+                // Mono renumbers display indexes by an unstable sort after each set, so a set index that ties with
+                // another column lands on either side of it: each column in turn is sent past the end instead.
+                c.Col.DisplayIndex = ordered.Count;
             }
             syncing = false;
         }
