@@ -11,41 +11,24 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Pelmeto.Utils;
 using Xunit;
+using static Pelmeto.Tests.TestDb;
 
 namespace Pelmeto.Tests
 {
     // Service settings, the log and permissions: the views FrmMain shows for FlTabl, and the service-setting window's save.
     public class LogTests
     {
-        const BindingFlags Bf = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-
-        static T Pole<T>(object o, string nazwa) => (T)o.GetType().GetField(nazwa, Bf).GetValue(o);
-        static object Wywolaj(object o, string metoda, params object[] args) => o.GetType().GetMethod(metoda, Bf).Invoke(o, args);
-
-        // FrmMain on the view, on an STA thread of its own; a message box left open fails the test instead of blocking it.
-        static void Widok(string baza, eTabl widok, Action<FrmMain> a, Action przed = null)
+        // FrmMain on the view, on an STA thread of its own.
+        static void Widok(string baza, eTabl widok, Action<FrmMain> a, Action przed = null) => NaWatku(() =>
         {
-            Exception blad = null;
-            var th = new Thread(() =>
+            TestDb.Open("h9_" + baza, sample: true);
+            przed?.Invoke();
+            using (var f = new FrmMain(Args("h9_" + baza)))
             {
-                try
-                {
-                    TestDb.Open("h9_" + baza, sample: true);
-                    przed?.Invoke();
-                    using (var f = new FrmMain(new[] { "Serwer=127.0.0.1", "Baza=test_h9_" + baza, "Uzytkownik=pelmeto", "Haslo=pelmeto", "Operator=Szef", "HasloOperatora=" }))
-                    {
-                        f.FlTabl = widok;
-                        a(f);
-                    }
-                }
-                catch (Exception e) { blad = e is TargetInvocationException ? e.InnerException : e; }
-                finally { glo.IdZalogowany = 0; }
-            }) { IsBackground = true };
-            th.SetApartmentState(ApartmentState.STA);
-            th.Start();
-            Assert.True(th.Join(TimeSpan.FromSeconds(60)), "a message box was left open");
-            if (blad != null) ExceptionDispatchInfo.Capture(blad).Throw();
-        }
+                f.FlTabl = widok;
+                a(f);
+            }
+        });
 
         static DataTable Dane(FrmMain f) => (DataTable)Pole<GridPodstawowy>(f, "gridMain").DataSource;
         static string Kolumna(FrmMain f, string kolumna) => string.Join(", ", Dane(f).Rows.Cast<DataRow>().Select(r => r[kolumna]));

@@ -16,6 +16,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraReports.UI;
 using Pelmeto.Utils;
 using Xunit;
+using static Pelmeto.Tests.TestDb;
 using C = Pelmeto.en.TypCiecia;
 using R = Pelmeto.en.RodzajUslugi;
 
@@ -26,7 +27,6 @@ namespace Pelmeto.Tests
     public class OrdersTests
     {
         static readonly int Rok = DateTime.Today.Year;
-        static readonly BindingFlags Bf = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
 
         // Answers each modal window of this thread: message boxes are noted ("caption: text") and answered Yes/OK, the label
         // type is chosen, the print-mode dialog is noted and cancelled, the goods-issue window is noted (fields, rows) and closed.
@@ -72,25 +72,6 @@ namespace Pelmeto.Tests
             public void Dispose() => tim.Dispose();
         }
 
-        static T Pole<T>(object o, string nazwa) => (T)o.GetType().GetField(nazwa, Bf).GetValue(o);
-        static object Wywolaj(object o, string metoda, params object[] args) => o.GetType().GetMethod(metoda, Bf).Invoke(o, args);
-
-        static void NaWatku(Action a)
-        {
-            Exception blad = null;
-            var th = new Thread(() =>
-            {
-                try { a(); }
-                catch (Exception e) { blad = e is TargetInvocationException ? e.InnerException : e; }
-                // MsgU shows a worker thread's messages on Application.OpenForms[0]: no form of this thread stays behind.
-                finally { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList()) f.Dispose(); }
-            }) { IsBackground = true };
-            th.SetApartmentState(ApartmentState.STA);
-            th.Start();
-            Assert.True(th.Join(TimeSpan.FromSeconds(60)), "a window was left open");
-            if (blad != null) ExceptionDispatchInfo.Capture(blad).Throw();
-        }
-
         static void Test(string baza, eTabl widok, Action<FrmMain, Okna> a) => NaWatku(() =>
         {
             using (FrmMain f = Otworz(baza))
@@ -117,7 +98,7 @@ namespace Pelmeto.Tests
                 "INSERT INTO Zzzqa_Ama_ZlecProdItem VALUES (1, 1, 1, 10, 2, 0), (2, 1, 2, 5, 0, 0), (3, 2, 3, 4, 0, 4), (4, 3, 1, 8, 0, 3), (5, 4, 2, 2, 0, 0), (6, 5, 3, 1, 0, 0); " +
                 $"INSERT INTO Zzzqa_Ama_WydanieZewn VALUES (1, 'WZ 1/{r}', '{r}-03-05', 2), (2, 'WZ 2/{r}', '{r}-03-06', 3), (3, 'WZ 7/{p}', '{p}-03-07', 2); " +
                 "INSERT INTO Zzzqa_Ama_WydanieZewnItem VALUES (1, 1, 4, 12.5), (2, 1, 1, 3), (3, 2, 1, 1)", SzyfrHaslaU.ZaKoduj("2174977")));
-            return new FrmMain(new[] { "Serwer=127.0.0.1", "Baza=test_h8_" + nazwa, "Uzytkownik=pelmeto", "Haslo=pelmeto", "Operator=Szef", "HasloOperatora=" });
+            return new FrmMain(Args("h8_" + nazwa));
         }
 
         static DataTable Dane(FrmMain f) => (DataTable)Pole<GridPodstawowy>(f, "gridMain").DataSource;

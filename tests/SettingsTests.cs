@@ -13,15 +13,12 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Pelmeto.Utils;
 using Xunit;
+using static Pelmeto.Tests.TestDb;
 
 namespace Pelmeto.Tests
 {
     public class SettingsTests
     {
-        const BindingFlags Bf = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-
-        static T Pole<T>(object o, string nazwa) => (T)o.GetType().GetField(nazwa, Bf).GetValue(o);
-
         static string[] Wartosci(ConfigU c) => new[] { c.msServer, c.msDatabase, c.msUser, c.msPassword, c.sfOperator, c.sfPassword };
 
         // A command line split as Windows splits a shortcut's arguments (backslashes before a quote, quoted spaces).
@@ -135,50 +132,40 @@ namespace Pelmeto.Tests
         [Fact]
         public void Exit_SavesFiltersAndLayout_NextStartShowsThem()
         {
-            Exception blad = null;
-            var th = new Thread(() =>
+            NaWatku(() =>
             {
-                try
-                {
-                    TestDb.Open("h10_wyjscie", sample: true);
-                    string[] args = { "Serwer=127.0.0.1", "Baza=test_h10_wyjscie", "Uzytkownik=pelmeto", "Haslo=pelmeto", "Operator=Szef", "HasloOperatora=" };
-                    string termin = en.Get(en.TypFaktury.Przetermin);
-                    var f = new FrmMain(args);
-                    f.Show();
-                    Pole<LookUpEdit>(f, "lookGrid1").EditValue = termin;
-                    Pole<DateEdit>(f, "date1").DateTime = new DateTime(2026, 1, 11);
-                    Pole<TextEdit>(f, "txtGrid1").Text = "Tytuł testowy";
-                    GridView v = Pole<GridView>(f, "mainView");
-                    v.Columns["Ulica"].Visible = false;
-                    v.Columns["Numer faktury"].Width = 130;
-                    Assert.True(SferaU.ZalogojSubiekt());
-                    f.GetType().GetMethod("bbUstWyjscie_ItemClick", Bf).Invoke(f, new object[] { null, null });
-                    Assert.True(f.IsDisposed);
-                    Assert.Null(SferaU.Subiekt);
+                TestDb.Open("h10_wyjscie", sample: true);
+                string[] args = Args("h10_wyjscie");
+                string termin = en.Get(en.TypFaktury.Przetermin);
+                var f = new FrmMain(args);
+                f.Show();
+                Pole<LookUpEdit>(f, "lookGrid1").EditValue = termin;
+                Pole<DateEdit>(f, "date1").DateTime = new DateTime(2026, 1, 11);
+                Pole<TextEdit>(f, "txtGrid1").Text = "Tytuł testowy";
+                GridView v = Pole<GridView>(f, "mainView");
+                v.Columns["Ulica"].Visible = false;
+                v.Columns["Numer faktury"].Width = 130;
+                Assert.True(SferaU.ZalogojSubiekt());
+                f.GetType().GetMethod("bbUstWyjscie_ItemClick", Bf).Invoke(f, new object[] { null, null });
+                Assert.True(f.IsDisposed);
+                Assert.Null(SferaU.Subiekt);
 
-                    using (var g = new FrmMain(args))
-                    {
-                        g.Show();
-                        Assert.Equal(termin, Pole<LookUpEdit>(g, "lookGrid1").EditValue);
-                        Assert.Equal(new DateTime(2026, 1, 11), Pole<DateEdit>(g, "date1").DateTime);
-                        Assert.Equal("Tytuł testowy", Pole<TextEdit>(g, "txtGrid1").Text);
-                        v = Pole<GridView>(g, "mainView");
-                        Assert.False(v.Columns["Ulica"].Visible);
-                        Assert.Equal(130, v.Columns["Numer faktury"].Width);
-                        Assert.True(v.Columns["Numer faktury"].VisibleIndex < v.Columns["Data powstania"].VisibleIndex);
-                        Pole<TextEdit>(g, "txtGrid1").Text = "Zamknięte oknem";
-                        g.Close();
-                        Assert.True(g.IsDisposed);
-                    }
-                    Assert.Equal("Zamknięte oknem", MsSqlU.ExeComToString("SELECT PaTxt1 FROM Zzzqa_Eip_Pamietanie WHERE PaIdView = @p0", (int)eTabl.Zest_Rozrachunki));
+                using (var g = new FrmMain(args))
+                {
+                    g.Show();
+                    Assert.Equal(termin, Pole<LookUpEdit>(g, "lookGrid1").EditValue);
+                    Assert.Equal(new DateTime(2026, 1, 11), Pole<DateEdit>(g, "date1").DateTime);
+                    Assert.Equal("Tytuł testowy", Pole<TextEdit>(g, "txtGrid1").Text);
+                    v = Pole<GridView>(g, "mainView");
+                    Assert.False(v.Columns["Ulica"].Visible);
+                    Assert.Equal(130, v.Columns["Numer faktury"].Width);
+                    Assert.True(v.Columns["Numer faktury"].VisibleIndex < v.Columns["Data powstania"].VisibleIndex);
+                    Pole<TextEdit>(g, "txtGrid1").Text = "Zamknięte oknem";
+                    g.Close();
+                    Assert.True(g.IsDisposed);
                 }
-                catch (Exception e) { blad = e is TargetInvocationException ? e.InnerException : e; }
-                finally { SferaU.ZakonczWszystkie(); }
-            }) { IsBackground = true };
-            th.SetApartmentState(ApartmentState.STA);
-            th.Start();
-            Assert.True(th.Join(TimeSpan.FromSeconds(60)), "a window was left open");
-            if (blad != null) ExceptionDispatchInfo.Capture(blad).Throw();
+                Assert.Equal("Zamknięte oknem", MsSqlU.ExeComToString("SELECT PaTxt1 FROM Zzzqa_Eip_Pamietanie WHERE PaIdView = @p0", (int)eTabl.Zest_Rozrachunki));
+            });
         }
     }
 }

@@ -15,6 +15,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using InsERT;
 using Pelmeto.Utils;
 using Xunit;
+using static Pelmeto.Tests.TestDb;
 
 namespace Pelmeto.Tests
 {
@@ -22,44 +23,28 @@ namespace Pelmeto.Tests
     // options (ZapisDoPliku's save dialog, question, 140-character grouping and its checks are left to the UI try).
     public class SettlementTests
     {
-        const BindingFlags Bf = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
         static readonly string Dzis = DateTime.Today.ToString("yyyyMMdd");
         static readonly System.Globalization.CultureInfo Inv = System.Globalization.CultureInfo.InvariantCulture;
 
-        static T Pole<T>(object o, string nazwa) => (T)o.GetType().GetField(nazwa, Bf).GetValue(o);
-        static object Wywolaj(object o, string metoda, params object[] args) => o.GetType().GetMethod(metoda, Bf).Invoke(o, args);
 
         // Own company 1 (accounts 1, 5), contractor 2 with two accounts, 3 with one, 4 with none; operator Szef; four unpaid
         // settlements due in that order: FZ 1 (2, 80 of 100 left), FZ 2 (2, 50), FV 3 (3, 200), BK 4 (4, 10).
-        static void Widok(string baza, Action<FrmMain> a)
+        static void Widok(string baza, Action<FrmMain> a) => NaWatku(() =>
         {
-            Exception blad = null;
-            var th = new Thread(() => // STA thread of its own: a window left open fails the test instead of blocking it
+            TestDb.Open("h7_" + baza);
+            Assert.True(MsSqlU.ExeCom("INSERT INTO adr__Ewid VALUES (1, 1, 8, 'Stalbud', 'Stalbud', 'S', 'ul. Polna 1', '60-001', 'Poznań', '777-000-11-22'), " +
+                "(2, 2, 1, 'Hurtownia Metali', 'H', 'H', 'ul. Długa 12', '00-950', 'Warszawa', ''), (3, 3, 1, 'Laser-Tech', 'L', 'L', 'ul. Krótka 3', '30-001', 'Kraków', ''), " +
+                "(4, 4, 1, 'Bez konta', 'B', 'B', 'ul. Boczna 4', '40-001', 'Katowice', ''); INSERT INTO Ban_Rachunki VALUES (1, 1, '12102040270000110200000001'), " +
+                "(2, 2, '61109010140000071219812874'), (3, 2, '27124010371111001012345678'), (4, 3, '83105014451000002276470461'), (5, 1, '34114020040000300201355387'); " +
+                "INSERT INTO pd_Uzytkownik VALUES (1, 'Szef', 'Jan', 'Kowalski', ''); INSERT INTO nz__Finanse (nzf_IdObiektu, nzf_Typ, nzf_NumerPelny, nzf_Data, " +
+                "nzf_TerminPlatnosci, nzf_WartoscPierwotna, nzf_Wartosc) VALUES (2, 2, 'FZ 1', CURDATE(), CURDATE() - INTERVAL 10 DAY, 100, 80), " +
+                "(2, 2, 'FZ 2', CURDATE(), CURDATE() - INTERVAL 5 DAY, 50, 50), (3, 2, 'FV 3', CURDATE(), CURDATE(), 200, 200), (4, 2, 'BK 4', CURDATE(), CURDATE() + INTERVAL 5 DAY, 10, 10)"));
+            using (var f = new FrmMain(Args("h7_" + baza)))
             {
-                try
-                {
-                    TestDb.Open("h7_" + baza);
-                    Assert.True(MsSqlU.ExeCom("INSERT INTO adr__Ewid VALUES (1, 1, 8, 'Stalbud', 'Stalbud', 'S', 'ul. Polna 1', '60-001', 'Poznań', '777-000-11-22'), " +
-                        "(2, 2, 1, 'Hurtownia Metali', 'H', 'H', 'ul. Długa 12', '00-950', 'Warszawa', ''), (3, 3, 1, 'Laser-Tech', 'L', 'L', 'ul. Krótka 3', '30-001', 'Kraków', ''), " +
-                        "(4, 4, 1, 'Bez konta', 'B', 'B', 'ul. Boczna 4', '40-001', 'Katowice', ''); INSERT INTO Ban_Rachunki VALUES (1, 1, '12102040270000110200000001'), " +
-                        "(2, 2, '61109010140000071219812874'), (3, 2, '27124010371111001012345678'), (4, 3, '83105014451000002276470461'), (5, 1, '34114020040000300201355387'); " +
-                        "INSERT INTO pd_Uzytkownik VALUES (1, 'Szef', 'Jan', 'Kowalski', ''); INSERT INTO nz__Finanse (nzf_IdObiektu, nzf_Typ, nzf_NumerPelny, nzf_Data, " +
-                        "nzf_TerminPlatnosci, nzf_WartoscPierwotna, nzf_Wartosc) VALUES (2, 2, 'FZ 1', CURDATE(), CURDATE() - INTERVAL 10 DAY, 100, 80), " +
-                        "(2, 2, 'FZ 2', CURDATE(), CURDATE() - INTERVAL 5 DAY, 50, 50), (3, 2, 'FV 3', CURDATE(), CURDATE(), 200, 200), (4, 2, 'BK 4', CURDATE(), CURDATE() + INTERVAL 5 DAY, 10, 10)"));
-                    using (var f = new FrmMain(new[] { "Serwer=127.0.0.1", "Baza=test_h7_" + baza, "Uzytkownik=pelmeto", "Haslo=pelmeto", "Operator=Szef", "HasloOperatora=" }))
-                    {
-                        f.FlTabl = eTabl.Zest_Rozrachunki;
-                        a(f);
-                    }
-                }
-                catch (Exception e) { blad = e is TargetInvocationException ? e.InnerException : e; }
-                finally { SferaU.ZakonczWszystkie(); }
-            }) { IsBackground = true };
-            th.SetApartmentState(ApartmentState.STA);
-            th.Start();
-            Assert.True(th.Join(TimeSpan.FromSeconds(60)), "a window was left open");
-            if (blad != null) ExceptionDispatchInfo.Capture(blad).Throw();
-        }
+                f.FlTabl = eTabl.Zest_Rozrachunki;
+                a(f);
+            }
+        });
 
         static DataTable Dane(FrmMain f) => (DataTable)Pole<GridPodstawowy>(f, "gridMain").DataSource;
         static DataRow Wiersz(FrmMain f, string nr) => Dane(f).Rows.Cast<DataRow>().Single(r => (string)r["Numer faktury"] == nr);

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using DevExpress.XtraGrid.Views.Grid;
 using Pelmeto.Utils;
 using Xunit;
 
@@ -25,9 +24,9 @@ namespace Pelmeto.Tests
                 "(2, 2, '61109010140000071219812874'), (3, 2, '27124010371111001012345678')"));
         }
 
-        static DataTable Rozrachunki(GridPodstawowy grid, en.TypFaktury typ, bool restore = true)
+        static DataTable Rozrachunki(GridPodstawowy grid, en.TypFaktury typ)
         {
-            tab.RozrachunkiToGrid(grid, false, restore, eTabl.Zest_Rozrachunki, typ, 0, Dzis.AddDays(-30), Dzis);
+            tab.RozrachunkiToGrid(grid, false, true, eTabl.Zest_Rozrachunki, typ, 0, Dzis.AddDays(-30), Dzis);
             return (DataTable)grid.DataSource;
         }
 
@@ -78,28 +77,6 @@ namespace Pelmeto.Tests
             Assert.Equal("D-40", numery(en.TypFaktury.Przetermin31_45dni));
             Assert.Equal("D-70 D-40 D-20 D-10", numery(en.TypFaktury.PrzeterminPow7dni));
             Assert.Equal("D-70", numery(en.TypFaktury.PrzeterminPow60dni));
-        }
-
-        [Fact]
-        public void GridLayout_SavedPerViewIsRestoredOnNextStart()
-        {
-            TestDb.Open("uklad");
-            Kontrahenci();
-            Rozrachunek(2, "F 1", 0, 1m, 1m);
-            Assert.True(MsSqlU.ExeCom("INSERT INTO Zzzqa_Eip_Pamietanie (PaIdView) VALUES (1)"));
-            GridPodstawowy grid = new GridPodstawowy();
-            Rozrachunki(grid, en.TypFaktury.Wszystkie);
-            GridView view = (GridView)grid.MainView;
-            view.Columns["Ulica"].Visible = false;
-            view.Columns["Kwota przelewu"].Width = 157;
-            tab.SaveGridLayout(eTabl.Zest_Rozrachunki, view);
-
-            GridPodstawowy nowy = new GridPodstawowy();
-            Rozrachunki(nowy, en.TypFaktury.Wszystkie);
-            GridView view2 = (GridView)nowy.MainView;
-            Assert.False(view2.Columns["Ulica"].Visible);
-            Assert.Equal(157, view2.Columns["Kwota przelewu"].Width);
-            Assert.True(view2.Columns["Nazwa kontrahenta"].Visible);
         }
     }
 
