@@ -225,13 +225,21 @@ namespace Pelmeto
         /// </summary>
         public static void RachunkiBankowePdToLookUp(LookUpEdit look, string nullText, object editValue)
         {
-            look.Properties.DataSource = RachunkiBankowe(1, "Id");
-            look.Properties.DisplayMember = "Numer";
+            look.Properties.NullText = nullText;
+            DoLookUp(look, RachunkiBankowe(1, "Id"), "Numer", editValue);
+        }
+
+        /// <summary>
+        /// Lista filtra z kolumną Id jako wartością; wartość spoza listy wybiera pierwszą pozycję.
+        /// </summary>
+        private static void DoLookUp(LookUpEdit look, DataTable dane, string kolumna, object editValue)
+        {
+            look.Properties.DataSource = dane;
+            look.Properties.DisplayMember = kolumna;
             look.Properties.ValueMember = "Id";
             look.Properties.ShowHeader = false;
-            look.Properties.NullText = nullText;
             look.Properties.Columns.Clear();
-            look.Properties.Columns.Add(new LookUpColumnInfo("Numer", 0));
+            look.Properties.Columns.Add(new LookUpColumnInfo(kolumna, 0));
             look.EditValue = kU.ObjectToInt(editValue);
             if (look.ItemIndex < 0) look.ItemIndex = 0;
             look.Visible = true;
@@ -386,15 +394,7 @@ namespace Pelmeto
             wszyscy["Id"] = 0;
             wszyscy["typ"] = allText;
             dt.Rows.InsertAt(wszyscy, 0);
-            look.Properties.DataSource = dt;
-            look.Properties.DisplayMember = "typ";
-            look.Properties.ValueMember = "Id";
-            look.Properties.ShowHeader = false;
-            look.Properties.Columns.Clear();
-            look.Properties.Columns.Add(new LookUpColumnInfo("typ", 0));
-            look.EditValue = kU.ObjectToInt(editValue);
-            if (look.ItemIndex < 0) look.ItemIndex = 0;
-            look.Visible = true;
+            DoLookUp(look, dt, "typ", editValue);
         }
 
         /// <summary>
