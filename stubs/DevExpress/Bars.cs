@@ -25,8 +25,6 @@ namespace DevExpress.XtraBars
 
     public class ItemClickEventArgs : EventArgs
     {
-        public ItemClickEventArgs(BarItem item) { Item = item; }
-        public BarItem Item { get; }
     }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
@@ -43,12 +41,10 @@ namespace DevExpress.XtraBars
     {
         string caption;
         BarItemVisibility visibility;
-        bool enabled = true;
         internal readonly List<ToolStripItem> Links = new List<ToolStripItem>();
 
         public string Caption { get => caption; set { caption = value; Update(); } }
         public BarItemVisibility Visibility { get => visibility; set { visibility = value; Update(); } }
-        public bool Enabled { get => enabled; set { enabled = value; Update(); } }
         public int Id { get; set; }
         public string Name { get; set; }
         public Image Glyph { get; set; }
@@ -58,7 +54,7 @@ namespace DevExpress.XtraBars
         public BarManager Manager { get; internal set; }
         public event ItemClickEventHandler ItemClick;
 
-        public void PerformClick() => ItemClick?.Invoke(Manager, new ItemClickEventArgs(this));
+        public void PerformClick() => ItemClick?.Invoke(Manager, new ItemClickEventArgs());
 
         internal abstract ToolStripItem CreateLink(bool inStatusBar);
 
@@ -80,7 +76,6 @@ namespace DevExpress.XtraBars
         {
             t.Text = caption;
             t.Visible = visibility != BarItemVisibility.Never;
-            t.Enabled = enabled;
         }
     }
 
@@ -96,15 +91,11 @@ namespace DevExpress.XtraBars
 
     public class BarCheckItem : BarItem
     {
-        bool check;
-        public bool Checked { get => check; set { check = value; foreach (var m in Links.OfType<ToolStripMenuItem>()) m.Checked = value; } }
-
         internal override ToolStripItem CreateLink(bool inStatusBar)
         {
-            var m = new ToolStripMenuItem { CheckOnClick = true, Checked = check };
+            var m = new ToolStripMenuItem { CheckOnClick = true };
             m.Click += (s, e) =>
             {
-                Checked = m.Checked;
                 PerformClick();
             };
             return m;
@@ -222,7 +213,7 @@ namespace DevExpress.XtraBars
         void OnKeyDown(object sender, KeyEventArgs e)
         {
             BarItem item = Items.FirstOrDefault(i => i.ItemShortcut != null && i.ItemShortcut.Key == e.KeyData
-                && i.Enabled && i.Visibility != BarItemVisibility.Never && !(i is BarSubItem));
+                && i.Visibility != BarItemVisibility.Never && !(i is BarSubItem));
             if (item == null) return;
             Control f = form.ActiveControl;
             while (f is ContainerControl cc && cc.ActiveControl != null) f = cc.ActiveControl;

@@ -22,9 +22,8 @@ namespace DevExpress.XtraEditors.Controls
 
     public class EditorButton
     {
-        public EditorButton() : this(ButtonPredefines.Ellipsis) { }
-        public EditorButton(ButtonPredefines kind) { Kind = kind; }
-        public ButtonPredefines Kind { get; set; }
+        public EditorButton() { }
+        public EditorButton(ButtonPredefines kind) { }
     }
 
     public class RadioGroupItem
@@ -36,33 +35,28 @@ namespace DevExpress.XtraEditors.Controls
 
     public class ImageComboBoxItem
     {
-        public ImageComboBoxItem(string description, object value, int imageIndex) { Description = description; Value = value; ImageIndex = imageIndex; }
+        public ImageComboBoxItem(string description, object value, int imageIndex) { Description = description; Value = value; }
         public string Description { get; set; }
         public object Value { get; set; }
-        public int ImageIndex { get; set; }
     }
 
     public class LookUpColumnInfo
     {
-        public LookUpColumnInfo(string fieldName, int width) { FieldName = fieldName; Width = width; }
+        public LookUpColumnInfo(string fieldName, int width) { FieldName = fieldName; }
         public string FieldName { get; set; }
-        public int Width { get; set; }
         public ColumnSortOrder SortOrder { get; set; }
     }
 
     public class OpenLinkEventArgs : EventArgs
     {
-        public OpenLinkEventArgs(object editValue) { EditValue = editValue; }
-        public object EditValue { get; set; }
-        public bool Handled { get; set; }
+        public OpenLinkEventArgs(object editValue) { }
     }
 
     public delegate void OpenLinkEventHandler(object sender, OpenLinkEventArgs e);
 
     public class ChangingEventArgs : CancelEventArgs
     {
-        public ChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
-        public object OldValue { get; }
+        public ChangingEventArgs(object oldValue, object newValue) { NewValue = newValue; }
         public object NewValue { get; set; }
     }
 
@@ -487,32 +481,11 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public abstract bool Validate(Control control, object value);
     }
 
-    // Keeps a rule per control; Validate() runs them and marks the controls that fail.
     public class DXValidationProvider : Component, ISupportInitialize
     {
-        readonly Dictionary<Control, ValidationRule> rules = new Dictionary<Control, ValidationRule>();
-        readonly ErrorProvider marks = new ErrorProvider();
-
-        public DXValidationProvider() { }
         public DXValidationProvider(IContainer container) { container?.Add(this); }
-
-        public void SetValidationRule(Control control, ValidationRule rule)
-        {
-            if (rule == null) rules.Remove(control); else rules[control] = rule;
-        }
-
-        public bool Validate() => rules.Keys.ToList().Aggregate(true, (ok, c) => Validate(c) & ok);
-
-        public bool Validate(Control control)
-        {
-            if (!rules.TryGetValue(control, out ValidationRule rule)) return true;
-            bool ok = rule.Validate(control, control is BaseEdit b ? b.EditValue : control.Text);
-            marks.SetError(control, ok ? "" : rule.ErrorText);
-            return ok;
-        }
 
         public void BeginInit() { }
         public void EndInit() { }
-        protected override void Dispose(bool disposing) { if (disposing) marks.Dispose(); base.Dispose(disposing); }
     }
 }

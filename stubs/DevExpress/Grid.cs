@@ -231,27 +231,22 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class RowCellStyleEventArgs : RowStyleEventArgs
     {
-        public RowCellStyleEventArgs(int rowHandle, GridColumn column, object cellValue, AppearanceObject appearance) : base(rowHandle, appearance) { Column = column; CellValue = cellValue; }
+        public RowCellStyleEventArgs(int rowHandle, GridColumn column, AppearanceObject appearance) : base(rowHandle, appearance) { Column = column; }
         public GridColumn Column { get; }
-        public object CellValue { get; }
     }
 
     public class IndicatorObjectInfoArgs { public string DisplayText { get; set; } }
 
     public class RowIndicatorCustomDrawEventArgs : EventArgs
     {
-        public RowIndicatorCustomDrawEventArgs(int rowHandle, Graphics graphics, Rectangle bounds) { RowHandle = rowHandle; Graphics = graphics; Bounds = bounds; }
+        public RowIndicatorCustomDrawEventArgs(int rowHandle) { RowHandle = rowHandle; }
         public int RowHandle { get; }
-        public Graphics Graphics { get; }
-        public Rectangle Bounds { get; }
         public IndicatorObjectInfoArgs Info { get; } = new IndicatorObjectInfoArgs();
-        public bool Handled { get; set; }
     }
 
     public class GridViewMenu : DXPopupMenu
     {
-        public GridViewMenu(GridView view) { View = view; }
-        public GridView View { get; }
+        public GridViewMenu(GridView view) { }
     }
 
     public class PopupMenuShowingEventArgs : EventArgs
@@ -397,12 +392,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             DataRowView r = RowAt(rowHandle);
             return r != null && r.Row.Table.Columns.Contains(fieldName) ? r[fieldName] : null;
-        }
-
-        public void SetRowCellValue(int rowHandle, string fieldName, object value)
-        {
-            DataRowView r = RowAt(rowHandle);
-            if (r != null) r.Row[fieldName] = value ?? DBNull.Value;
         }
 
         public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
@@ -645,7 +634,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             rowLook.ApplyTo(e.CellStyle);
             if (RowCellStyle == null) return;
             var look = new AppearanceObject();
-            RowCellStyle(this, new RowCellStyleEventArgs(e.RowIndex, ColumnAt(e.ColumnIndex), e.Value, look));
+            RowCellStyle(this, new RowCellStyleEventArgs(e.RowIndex, ColumnAt(e.ColumnIndex), look));
             look.ApplyTo(e.CellStyle);
         }
 
@@ -653,9 +642,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (CustomDrawRowIndicator == null || !grid.RowHeadersVisible) return;
             var r = new Rectangle(e.RowBounds.Left, e.RowBounds.Top, grid.RowHeadersWidth, e.RowBounds.Height);
-            var a = new RowIndicatorCustomDrawEventArgs(e.RowIndex, e.Graphics, r);
+            var a = new RowIndicatorCustomDrawEventArgs(e.RowIndex);
             CustomDrawRowIndicator(this, a);
-            if (!a.Handled && !string.IsNullOrEmpty(a.Info.DisplayText))
+            if (!string.IsNullOrEmpty(a.Info.DisplayText))
                 TextRenderer.DrawText(e.Graphics, a.Info.DisplayText, grid.RowHeadersDefaultCellStyle.Font ?? grid.Font, r,
                     SystemColors.ControlText, TextFormatFlags.VerticalCenter | TextFormatFlags.Right);
         }

@@ -13,8 +13,6 @@ namespace DevExpress.XtraNavBar
 
     public class NavBarLinkEventArgs : EventArgs
     {
-        public NavBarLinkEventArgs(NavBarItemLink link) { Link = link; }
-        public NavBarItemLink Link { get; }
     }
 
     public delegate void NavBarLinkEventHandler(object sender, NavBarLinkEventArgs e);
@@ -25,7 +23,7 @@ namespace DevExpress.XtraNavBar
         public string Name { get; set; }
         public Image LargeImage { get; set; }
         public event NavBarLinkEventHandler LinkClicked;
-        internal void OnClick(object sender, NavBarItemLink link) => LinkClicked?.Invoke(sender, new NavBarLinkEventArgs(link));
+        internal void OnClick(object sender) => LinkClicked?.Invoke(sender, new NavBarLinkEventArgs());
     }
 
     public class NavBarItemLink
@@ -92,7 +90,7 @@ namespace DevExpress.XtraNavBar
                         Bounds = new Rectangle(0, y, w, (img?.Height ?? 0) + 28), Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top
                     };
                     b.FlatAppearance.BorderSize = 0;
-                    b.Click += (s, e) => link.Item.OnClick(this, link);
+                    b.Click += (s, e) => link.Item.OnClick(this);
                     Controls.Add(b);
                     y += b.Height;
                 }

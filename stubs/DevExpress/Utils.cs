@@ -26,21 +26,19 @@ namespace DevExpress.Utils
 
     internal static class DxData
     {
-        // Rows of a data source: DataTable / DataSet (first table) / DataView give DataRowViews.
+        // Rows of a data source: DataTable / DataSet (first table) give DataRowViews.
         public static IList Rows(object src)
         {
             if (src is DataSet ds) src = ds.Tables.Count > 0 ? ds.Tables[0] : null;
             if (src is DataTable t) return t.DefaultView;
-            if (src is IListSource ls) return ls.GetList();
-            if (src is IList l) return l;
-            return src is IEnumerable e ? e.Cast<object>().ToList() : (IList)new object[0];
+            return new object[0];
         }
 
         public static object Field(object row, string member)
         {
             if (row == null || string.IsNullOrEmpty(member)) return row;
             if (row is DataRowView v) return v.Row.Table.Columns.Contains(member) ? v[member] : null;
-            return TypeDescriptor.GetProperties(row)[member]?.GetValue(row);
+            return null;
         }
 
         // Value match used by the list editors: equal, or same text (a value read back from a text column).
@@ -64,9 +62,6 @@ namespace DevExpress.Utils
     public class AppearanceOptions
     {
         public bool UseBackColor { get; set; }
-        public bool UseForeColor { get; set; }
-        public bool UseFont { get; set; }
-        public bool UseTextOptions { get; set; }
     }
 
     public class TextOptions
@@ -81,12 +76,12 @@ namespace DevExpress.Utils
         Color back, fore;
         Font font;
         internal event Action Changed;
-        public AppearanceObject() { TextOptions.Changed = () => { Options.UseTextOptions = true; Changed?.Invoke(); }; }
+        public AppearanceObject() { TextOptions.Changed = () => Changed?.Invoke(); }
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();
-        public Color BackColor { get => back; set { back = value; Options.UseBackColor = true; Changed?.Invoke(); } }
-        public Color ForeColor { get => fore; set { fore = value; Options.UseForeColor = true; Changed?.Invoke(); } }
-        public Font Font { get => font; set { font = value; Options.UseFont = true; Changed?.Invoke(); } }
+        public Color BackColor { get => back; set { back = value; Changed?.Invoke(); } }
+        public Color ForeColor { get => fore; set { fore = value; Changed?.Invoke(); } }
+        public Font Font { get => font; set { font = value; Changed?.Invoke(); } }
 
         internal void ApplyTo(Control c)
         {
@@ -184,15 +179,12 @@ namespace DevExpress.Utils
 
     public class DefaultToolTipController : Component
     {
-        readonly Dictionary<Control, DefaultBoolean> html = new Dictionary<Control, DefaultBoolean>();
-        public DefaultToolTipController() { }
         public DefaultToolTipController(IContainer container) { container?.Add(this); }
         public ToolTipController DefaultController { get; } = new ToolTipController();
 
         // Every control named here (the designer names the form itself) and its children get the tooltips.
         public void SetAllowHtmlText(Control control, DefaultBoolean value)
         {
-            html[control] = value;
             DefaultController.Track(control);
         }
 
@@ -210,7 +202,6 @@ namespace DevExpress.Utils.Menu
         public string Caption { get; set; }
         public Image Image { get; set; }
         public bool BeginGroup { get; set; }
-        public bool Enabled { get; set; } = true;
         public event EventHandler Click;
         internal void OnClick() => Click?.Invoke(this, EventArgs.Empty);
     }
@@ -226,7 +217,7 @@ namespace DevExpress.Utils.Menu
             {
                 if (i.BeginGroup && strip.Items.Count > 0) strip.Items.Add(new ToolStripSeparator());
                 DXMenuItem item = i;
-                strip.Items.Add(new ToolStripMenuItem(i.Caption, i.Image, (s, e) => item.OnClick()) { Enabled = i.Enabled });
+                strip.Items.Add(new ToolStripMenuItem(i.Caption, i.Image, (s, e) => item.OnClick()));
             }
             strip.Closed += (s, e) => c.BeginInvoke((Action)strip.Dispose);
             strip.Show(c, p);
@@ -243,8 +234,7 @@ namespace DevExpress.Skins
 {
     public class SkinManager
     {
-        public static bool FormSkinsEnabled { get; private set; }
-        public static void EnableFormSkins() => FormSkinsEnabled = true;
+        public static void EnableFormSkins() { }
     }
 }
 
@@ -252,8 +242,7 @@ namespace DevExpress.UserSkins
 {
     public class BonusSkins
     {
-        public static bool Registered { get; private set; }
-        public static void Register() => Registered = true;
+        public static void Register() { }
     }
 }
 

@@ -37,10 +37,9 @@ namespace DevExpress.XtraReports.UI
 
     public class XRBinding
     {
-        public XRBinding(string propertyName, object dataSource, string dataMember)
-        { PropertyName = propertyName; DataSource = dataSource; DataMember = dataMember; }
+        public XRBinding(string propertyName, string dataMember)
+        { PropertyName = propertyName; DataMember = dataMember; }
         public string PropertyName { get; }
-        public object DataSource { get; }
         public string DataMember { get; }
         public string FormatString { get; set; }
     }
@@ -49,7 +48,7 @@ namespace DevExpress.XtraReports.UI
     {
         public XRBinding Add(string propertyName, object dataSource, string dataMember)
         {
-            var b = new XRBinding(propertyName, dataSource, dataMember);
+            var b = new XRBinding(propertyName, dataMember);
             Add(b);
             return b;
         }
@@ -153,7 +152,6 @@ namespace DevExpress.XtraReports.UI
     public class DetailBand : Band { }
     public class ReportHeaderBand : Band { }
     public class ReportFooterBand : Band { }
-    public class PageHeaderBand : Band { }
     public class PageFooterBand : Band { }
     public class GroupHeaderBand : Band { }
     public class GroupFooterBand : Band { }

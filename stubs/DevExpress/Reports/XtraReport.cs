@@ -1,5 +1,5 @@
 // Stand-in for DevExpress XtraReport: no package registry serves DevExpress. The report is laid out into pages
-// (margins, report/page/group headers and footers, the detail band once per data row), each page is drawn with
+// (margins, report/group headers and footers, the page footer, the detail band once per data row), each page is drawn with
 // System.Drawing, shown in a preview form, printed through System.Drawing.Printing or written as PDF (Pdf.cs).
 using System;
 using System.Collections;
@@ -55,7 +55,7 @@ namespace DevExpress.XtraReports.UI
 
         Size Paper()
         {
-            SizeF mm = PaperKind == PaperKind.Letter ? new SizeF(215.9f, 279.4f) : PaperKind == PaperKind.A5 ? new SizeF(148, 210) : new SizeF(210, 297);
+            SizeF mm = PaperKind == PaperKind.Letter ? new SizeF(215.9f, 279.4f) : new SizeF(210, 297);
             return new Size((int)Math.Round(mm.Width / 25.4f * Dpi), (int)Math.Round(mm.Height / 25.4f * Dpi));
         }
 
@@ -69,7 +69,6 @@ namespace DevExpress.XtraReports.UI
             {
                 mg.PageUnit = GraphicsUnit.Pixel;
                 var bands = Controls.OfType<Band>().Where(b => b.Visible).ToList();
-                var pageHeader = bands.OfType<PageHeaderBand>().FirstOrDefault();
                 var pageFooter = bands.OfType<PageFooterBand>().FirstOrDefault();
                 float limit = PageHeight - Margins.Bottom - (pageFooter?.HeightF ?? 0), y = 0;
                 List<Brick> page = null;
@@ -85,7 +84,7 @@ namespace DevExpress.XtraReports.UI
                 {
                     if (page != null) EndPage();
                     pages.Add(page = new List<Brick>());
-                    y = Margins.Top + Place(page, pageHeader, Margins.Top, 0);
+                    y = Margins.Top;
                     body = false;
                 }
                 void Put(Band b, int row)
@@ -192,7 +191,7 @@ namespace DevExpress.XtraReports.UI
             var s = l.Summary;
             if (s != null && s.Running != SummaryRunning.None)
             {
-                bool running = s.Func == SummaryFunc.RunningSum || s.Func == SummaryFunc.RecordNumber;
+                bool running = s.Func == SummaryFunc.RunningSum;
                 int upto = detail && running ? row : rows.Count - 1;
                 var vals = new List<object>();
                 for (int i = 0; i <= upto && i < rows.Count; i++)
@@ -202,9 +201,7 @@ namespace DevExpress.XtraReports.UI
                     vals.Add(v);
                 }
                 var nums = vals.Select(v => { try { return (decimal?)Convert.ToDecimal(v); } catch { return null; } }).Where(v => v.HasValue).Select(v => v.Value).ToList();
-                object res = s.Func == SummaryFunc.Count ? vals.Count : s.Func == SummaryFunc.RecordNumber ? upto + 1
-                    : nums.Count == 0 ? 0m : s.Func == SummaryFunc.Avg ? nums.Average() : s.Func == SummaryFunc.Min ? nums.Min()
-                    : s.Func == SummaryFunc.Max ? nums.Max() : (object)nums.Sum();
+                object res = nums.Count == 0 ? 0m : (object)nums.Sum();
                 return string.Format(s.FormatString ?? "{0}", res);
             }
             if (b == null) return l.Text;
@@ -214,7 +211,6 @@ namespace DevExpress.XtraReports.UI
 
         object Value(XRBinding b, object row)
         {
-            if (b.DataSource != null) row = Rows(b.DataSource).FirstOrDefault();
             if (row == null || string.IsNullOrEmpty(b.DataMember)) return null;
             var props = TypeDescriptor.GetProperties(row);
             var p = props.Find(b.DataMember, true) ?? props.Find(b.DataMember.Substring(b.DataMember.LastIndexOf('.') + 1), true);
@@ -223,9 +219,8 @@ namespace DevExpress.XtraReports.UI
 
         static List<object> Rows(object ds)
         {
-            if (ds is DataSet set) ds = set.Tables.Count > 0 ? set.Tables[0] : null;
             if (ds is IListSource ls) ds = ls.GetList();
-            return ds == null ? new List<object>() : ds is IEnumerable e && !(ds is string) ? e.Cast<object>().ToList() : new List<object> { ds };
+            return ds == null ? new List<object>() : ((IEnumerable)ds).Cast<object>().ToList();
         }
 
         // Word wrap of the brick's text inside its padded width (Multiline keeps line breaks); returns the line count.
@@ -348,11 +343,9 @@ namespace DevExpress.XtraReports.UI
             float k = Math.Min(r.Width / nat.Width, r.Height / nat.Height);
             switch (pic.Sizing)
             {
-                case ImageSizeMode.StretchImage: nat = r.Size; break;
-                case ImageSizeMode.ZoomImage: nat = new SizeF(nat.Width * k, nat.Height * k); break;
                 case ImageSizeMode.Squeeze: if (k < 1) nat = new SizeF(nat.Width * k, nat.Height * k); break;
             }
-            bool center = pic.Sizing == ImageSizeMode.ZoomImage || pic.Sizing == ImageSizeMode.Squeeze || pic.Sizing == ImageSizeMode.CenterImage;
+            bool center = pic.Sizing == ImageSizeMode.Squeeze;
             var d = center ? new RectangleF(r.X + (r.Width - nat.Width) / 2, r.Y + (r.Height - nat.Height) / 2, nat.Width, nat.Height) : new RectangleF(r.Location, nat);
             var st = g.Save();
             g.SetClip(r);
@@ -396,14 +389,7 @@ namespace DevExpress.XtraReports.UI
             }
         }
 
-        public void Print() => Print(null);
-
-        public void Print(string printerName)
-        {
-            var ps = new PrinterSettings();
-            if (!string.IsNullOrEmpty(printerName)) ps.PrinterName = printerName;
-            PrintTo(ps);
-        }
+        public void Print() => PrintTo(new PrinterSettings());
 
         public DialogResult PrintDialog()
         {
