@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Stand-in for the ERP's SQL Server: starts MariaDB on 127.0.0.1 (if it is not running) with string literals read
-# as SQL Server reads them, creates the program's login pelmeto/pelmeto, and creates database ${1:-erp} from
+# as SQL Server reads them (also when a server was already running), creates the program's login pelmeto/pelmeto, and creates database ${1:-erp} from
 # schema.sql and sample.sql when it is not there yet.
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
@@ -14,7 +14,8 @@ if ! mysqladmin -uroot ping >/dev/null 2>&1; then
   for i in $(seq 60); do mysqladmin -uroot ping >/dev/null 2>&1 && break; sleep 1; done
 fi
 mysql -uroot -e "CREATE USER IF NOT EXISTS 'pelmeto'@'127.0.0.1' IDENTIFIED BY 'pelmeto';
-  GRANT ALL ON *.* TO 'pelmeto'@'127.0.0.1'; SET GLOBAL log_bin_trust_function_creators = 1;"
+  GRANT ALL ON *.* TO 'pelmeto'@'127.0.0.1'; SET GLOBAL log_bin_trust_function_creators = 1;
+  SET GLOBAL sql_mode = 'NO_BACKSLASH_ESCAPES,STRICT_TRANS_TABLES,NO_ENGINE_SUBSTITUTION';"
 if ! mysql -uroot -e "USE \`$db\`" 2>/dev/null; then
   mysql -uroot -e "CREATE DATABASE \`$db\`"
   cat "$here/schema.sql" "$here/sample.sql" | mysql -uroot "$db"
