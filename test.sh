@@ -1,10 +1,11 @@
 #!/usr/bin/env bash
-# Builds everything and runs the tests on a clean checkout: installs the Debian packages it needs,
-# starts MariaDB (the ERP database stand-in), runs the xunit tests under Mono and Xvfb.
+# Builds everything and runs the tests on a clean checkout: installs the Debian packages it needs
+# (fonts-liberation: faces as wide as the Windows fonts the reports ask for), starts MariaDB (the ERP
+# database stand-in), runs the xunit tests under Mono and Xvfb.
 set -euo pipefail
 cd "$(dirname "$0")"
 need=""
-for p in mono-complete mariadb-server xvfb xauth poppler-utils; do dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"; done
+for p in mono-complete mariadb-server xvfb xauth poppler-utils fonts-liberation; do dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"; done
 if [ -n "$need" ]; then
   apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $need >/dev/null
 fi
