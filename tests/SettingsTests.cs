@@ -70,6 +70,19 @@ namespace Pelmeto.Tests
             }
             Assert.True(MsSqlU.Start(SaverConfigU.config));
 
+            // Opened as the menu opens it, OK with another database hands the settings on for the restart; the running
+            // connection stays on the database it works in.
+            Assert.True(MsSqlU.ExeCom("CREATE DATABASE IF NOT EXISTS test_h10_inna"));
+            NaWatku(() =>
+            {
+                var f = new FrmStart(GloU.NazwaWersjaProg(), SaverConfigU.config, false);
+                f.Shown += (s, e) => { Pole<TextBox[]>(f, "pola")[1].Text = "test_h10_inna"; Pole<SimpleButton>(f, "btnOk").PerformClick(); };
+                Assert.Equal(DialogResult.OK, f.ShowDialog());
+                Assert.True(f.Restart);
+            });
+            Assert.Equal("test_h10_inna", SaverConfigU.config.msDatabase);
+            Assert.Equal("test_h10_ustawienia", MsSqlU.ExeComToString("SELECT DATABASE()"));
+
             // A server that does not answer: no connection, and the open one stays (the dialog stays open, cancelling keeps it).
             Assert.False(MsSqlU.Start(new ConfigU { msServer = "127.0.0.9", msDatabase = "inna", msUser = "pelmeto", msPassword = "pelmeto" }));
             Assert.Equal(ConnectionState.Open, MsSqlU.ConnectState);

@@ -5,10 +5,12 @@ using System.Windows.Forms;
 namespace Pelmeto.Utils
 {
     // The connection dialog: on OK it connects with the entered settings and closes only when that succeeds.
+    // Opened from the running program it only tries them: the program keeps its connection until it restarts.
     public class FrmStart : FrmStandart
     {
         public bool Restart;
         readonly ConfigU config;
+        readonly bool start;
         readonly TextBox[] pola = new TextBox[6];
 
         public FrmStart(string title, ConfigU config) : this(title, config, true) { }
@@ -17,6 +19,7 @@ namespace Pelmeto.Utils
         public FrmStart(string title, ConfigU config, bool start)
         {
             this.config = config ?? new ConfigU();
+            this.start = start;
             string[] etykiety = { "Serwer:", "Baza danych:", "Użytkownik:", "Hasło:", "Operator Sfery:", "Hasło operatora:" };
             string[] wartosci = Wartosci(this.config);
             SuspendLayout();
@@ -53,7 +56,7 @@ namespace Pelmeto.Utils
                     msPassword = pola[3].Text, sfOperator = pola[4].Text.Trim(), sfPassword = pola[5].Text
                 };
                 Cursor = Cursors.WaitCursor;
-                bool polaczony = MsSqlU.Start(nowy);
+                bool polaczony = MsSqlU.Start(nowy, !start);
                 Cursor = Cursors.Default;
                 if (!polaczony)
                 {

@@ -21,7 +21,8 @@ namespace Pelmeto.Utils
         public static ConnectionState ConnectState { get { return con == null ? ConnectionState.Closed : con.State; } }
 
         // Opens a new connection from the settings and then closes the previous one; false on failure (the previous one stays).
-        public static bool Start(ConfigU c)
+        // tylkoProba: the new connection is only tried and closed again, the previous one stays in use.
+        public static bool Start(ConfigU c, bool tylkoProba = false)
         {
             lock (zamek)
             {
@@ -43,6 +44,7 @@ namespace Pelmeto.Utils
                     nowe.Open();
                     using (var cmd = new MySqlCommand("SET SESSION sql_mode = CONCAT(@@sql_mode, ',NO_BACKSLASH_ESCAPES')", nowe))
                         cmd.ExecuteNonQuery();
+                    if (tylkoProba) { nowe.Dispose(); return true; }
                     if (con != null) con.Close();
                     con = nowe;
                     con.StateChange += (s, e) => { var h = ConnectStateChange; if (h != null) h(s, e); };
