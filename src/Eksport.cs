@@ -89,17 +89,17 @@ namespace Pelmeto
             sbPlik.Append("|");
             sbPlik.Append(daneKh.NrKonta);
             sbPlik.Append("|");
-            sbPlik.Append(daneKh.Nazwa);
+            sbPlik.Append(daneKh.Nazwa.Replace("|", ""));
             sbPlik.Append("|");
             
-            string tmp = daneKh.Miejscowosc;
+            string tmp = daneKh.Miejscowosc.Replace("|", "");
             if (tmp.Length > 32) tmp = tmp.Substring(0, 32);
 
             sbPlik.Append(tmp);
             sbPlik.Append("|");
-            sbPlik.Append(Przytnij(daneKh.Adres,32));
+            sbPlik.Append(Przytnij(daneKh.Adres.Replace("|", ""),32));
             sbPlik.Append("|");
-            sbPlik.Append(daneKh.KodPocztowy);
+            sbPlik.Append(daneKh.KodPocztowy.Replace("|", ""));
             sbPlik.Append("|");
 
             System.Globalization.CultureInfo ci = new System.Globalization.CultureInfo(System.Threading.Thread.CurrentThread.CurrentCulture.Name);
@@ -108,7 +108,7 @@ namespace Pelmeto
             sbPlik.Append("|");
             sbPlik.Append("1");
             sbPlik.Append("|");
-            string tmpTyt = Przytnij(tytulem,140);
+            string tmpTyt = Przytnij(tytulem.Replace("|", ""),140);
             
             sbPlik.Append(tmpTyt);
             sbPlik.Append("|");

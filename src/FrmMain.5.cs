@@ -241,19 +241,26 @@ namespace Pelmeto
 										{
 											decimal kwotaPozostala = (decimal)row[en.Get(en.Rozrachunki.KwotaPozostala)];
 											FinDokument finDanego = finm.WczytajDokument(row["Id"]);
-											FinDokument finBank = finm.DodajOperacjeBankowa(TypOperacjiBankowej, IdBankAc);
-											finBank.Data = DateTime.Today;
-											finBank.ObiektPowiazanyWstaw(ObiektPowiazanyKontrahent, (int)row["IdKh"]);
-											finBank.WartoscPoczatkowaWaluta = kwota;
-											// The amount settled against the document is capped at
-											// its remaining balance. The bank operation itself
-											// still carries the full transfer amount.
-											if (kwota > kwotaPozostala) finBank.Rozliczenia.Rozlicz(finDanego, kwotaPozostala);
-											else finBank.Rozliczenia.Rozlicz(finDanego, kwota);
-											finBank.Tytulem = finBank.GenerujTytul();
-											finBank.Zapisz();
-											finBank.Zamknij();
-											finDanego.Zamknij();
+											FinDokument finBank = null;
+											try
+											{
+												finBank = finm.DodajOperacjeBankowa(TypOperacjiBankowej, IdBankAc);
+												finBank.Data = DateTime.Today;
+												finBank.ObiektPowiazanyWstaw(ObiektPowiazanyKontrahent, (int)row["IdKh"]);
+												finBank.WartoscPoczatkowaWaluta = kwota;
+												// The amount settled against the document is capped at
+												// its remaining balance. The bank operation itself
+												// still carries the full transfer amount.
+												if (kwota > kwotaPozostala) finBank.Rozliczenia.Rozlicz(finDanego, kwotaPozostala);
+												else finBank.Rozliczenia.Rozlicz(finDanego, kwota);
+												finBank.Tytulem = finBank.GenerujTytul();
+												finBank.Zapisz();
+											}
+											finally
+											{
+												if (finBank != null) finBank.Zamknij();
+												finDanego.Zamknij();
+											}
 										}
 									}
 									OdswierzWidok(true, true);

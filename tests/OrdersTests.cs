@@ -217,7 +217,8 @@ namespace Pelmeto.Tests
                 typeof(GridHitInfo).GetProperty("InRow").SetValue(hit, true);
                 var a = new PopupMenuShowingEventArgs(new GridViewMenu(null), hit);
                 Wywolaj(f, "mainView_PopupMenuShowing", null, a);
-                Assert.Equal(new[] { "Dodaj", "Edytuj", "Drukuj etykiety" }, a.Menu.Items.Select(i => i.Caption));
+                Assert.Equal(new[] { "Dodaj llblDodaj_OpenLink", "Edytuj llblEdytuj_OpenLink", "Drukuj etykiety drukujEtykiety_Click" },
+                    a.Menu.Items.Select(i => i.Caption + " " + ((Delegate)typeof(DevExpress.Utils.Menu.DXMenuItem).GetField("Click", Bf).GetValue(i)).Method.Name));
                 Wywolaj(a.Menu.Items[2], "OnClick");
                 Assert.Equal(new[] { "Uwaga: Brak zaznaczonych wierszy" }, okna.Log);
 

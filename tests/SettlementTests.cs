@@ -241,7 +241,8 @@ namespace Pelmeto.Tests
             Eksport.ZapiszWierszMbank(pd, kh, tytul, 1.5m, sb);
             Assert.Contains(",\"Beta  s.c. ul. C 30-001 Kraków\",0,10501445,\"" + wTytule + "\",", sb.ToString());
             sb.Clear();
-            Eksport.DodajWierszBZWBK24(pd, new DaneDoPrzelewu { NrKonta = "1", Nazwa = "N", Miejscowosc = new string('m', 40), Adres = new string('a', 40), KodPocztowy = "k" }, "T", 2m, sb);
+            // '|' separates the fields of this format and is dropped from the payee's data and the title.
+            Eksport.DodajWierszBZWBK24(pd, new DaneDoPrzelewu { NrKonta = "1", Nazwa = "N|", Miejscowosc = "|" + new string('m', 40), Adres = "a|" + new string('a', 40), KodPocztowy = "k|" }, "T|", 2m, sb);
             Assert.Equal($"1|{pd.NrKonta}|1|N|{new string('m', 32)}|{new string('a', 32)}|k|2,00|1|T|{DateTime.Today:dd-MM-yyyy}|\r\n", sb.ToString());
 
             Assert.Equal("10204027", pd.NrBanku);
