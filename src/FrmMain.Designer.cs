@@ -281,7 +281,7 @@ namespace Pelmeto {
             this.bbWidZamowKlientow.Id = 43;
             this.bbWidZamowKlientow.LargeGlyph = global::Pelmeto.Properties.Resources.zamowienia32;
             this.bbWidZamowKlientow.Name = "bbWidZamowKlientow";
-            this.bbWidZamowKlientow.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbWidKontrahenci_ItemClick);
+            this.bbWidZamowKlientow.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbWidRozrachunki_ItemClick);
             // 
             // bbWidZlecProd
             // 
@@ -290,7 +290,7 @@ namespace Pelmeto {
             this.bbWidZlecProd.Id = 14;
             this.bbWidZlecProd.LargeGlyph = global::Pelmeto.Properties.Resources.zlecenia32;
             this.bbWidZlecProd.Name = "bbWidZlecProd";
-            this.bbWidZlecProd.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbWidRozrachunki_ItemClick);
+            this.bbWidZlecProd.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbWidZlecProd_ItemClick);
             // 
             // bbWidWydaniaZewn
             // 
@@ -617,7 +617,7 @@ namespace Pelmeto {
             toolTipTitleItem3.Text = "Rozrachunki z kontrahentami";
             superToolTip3.Items.Add(toolTipTitleItem3);
             this.butWidRozrachWgKh.SuperTip = superToolTip3;
-            this.butWidRozrachWgKh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbWidRozrachunki_ItemClick);
+            this.butWidRozrachWgKh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbWidZlecProd_ItemClick);
             // 
             // butUstOpcje
             // 
@@ -662,7 +662,7 @@ namespace Pelmeto {
             toolTipTitleItem7.Text = "Kontrahenci";
             superToolTip7.Items.Add(toolTipTitleItem7);
             this.butWidKontrahenci.SuperTip = superToolTip7;
-            this.butWidKontrahenci.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbWidKontrahenci_ItemClick);
+            this.butWidKontrahenci.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbWidRozrachunki_ItemClick);
             // 
             // butWidRozrachWgDok
             // 
@@ -778,14 +778,14 @@ namespace Pelmeto {
             this.nbWidZamowKlienta.Caption = "Zamówienia od klientów";
             this.nbWidZamowKlienta.LargeImage = global::Pelmeto.Properties.Resources.zamowienia32;
             this.nbWidZamowKlienta.Name = "nbWidZamowKlienta";
-            this.nbWidZamowKlienta.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.nbWidKontrahenci_LinkClicked);
+            this.nbWidZamowKlienta.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.nbWidRozrachunki_LinkClicked);
             // 
             // nbWidZlecProd
             // 
             this.nbWidZlecProd.Caption = "Zlecenia produkcyjne";
             this.nbWidZlecProd.LargeImage = global::Pelmeto.Properties.Resources.zlecenia32;
             this.nbWidZlecProd.Name = "nbWidZlecProd";
-            this.nbWidZlecProd.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.nbWidRozrachWgKh_LinkClicked);
+            this.nbWidZlecProd.LinkClicked += new DevExpress.XtraNavBar.NavBarLinkEventHandler(this.nbWidZlecProd_LinkClicked);
             // 
             // nbWidWydanieZewn
             // 

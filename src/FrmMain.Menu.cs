@@ -374,13 +374,13 @@ namespace Pelmeto
         }
 
         //Menu Widok Rozrachunki
-        private void bbWidKontrahenci_ItemClick(object sender, ItemClickEventArgs e)
+        private void bbWidRozrachunki_ItemClick(object sender, ItemClickEventArgs e)
         {
             FlTabl = eTabl.Zest_Rozrachunki;
         }
 
         //Menu Widok Zlecenia produkcyjne
-        private void bbWidRozrachunki_ItemClick(object sender, ItemClickEventArgs e)
+        private void bbWidZlecProd_ItemClick(object sender, ItemClickEventArgs e)
         {
             FlTabl = eTabl.Zzzqa_Ama_ZlecProd;
         }
@@ -487,8 +487,8 @@ namespace Pelmeto
         {
             try
             {
-                Int32 flTerminal = -1;
-                Int32 flRodlo = 0;
+                Int32 idPoprzedni = -1;
+                Int32 wierszPoprzedni = 0;
 
                 try
                 {
@@ -497,8 +497,8 @@ namespace Pelmeto
                     // ignored, and the defaults -1 and 0 remain.
                     if (mainView.RowCount > 0)
                     {
-                        flRodlo = mainView.GetSelectedRows()[0];
-                        flTerminal = (Int32)mainView.GetFocusedRowCellValue("Id");
+                        wierszPoprzedni = mainView.GetSelectedRows()[0];
+                        idPoprzedni = (Int32)mainView.GetFocusedRowCellValue("Id");
                     }
                 }
                 catch
@@ -539,32 +539,32 @@ namespace Pelmeto
                 //Ponizej jest doswidczalne
                 try
                 {
-                    DataRow[] dr = ((DataTable)gridMain.DataSource).Select("Id = '" + flTerminal + "'");
+                    DataRow[] dr = ((DataTable)gridMain.DataSource).Select("Id = '" + idPoprzedni + "'");
 
                     if (mainView.RowCount > 1)
                     {
-                        Int32 flTerminal2 = -1;
+                        Int32 indeksPoprzedniego = -1;
 
-                        DataTable dr2 = gridMain.DataSource as DataTable;
+                        DataTable dtGrid = gridMain.DataSource as DataTable;
 
                         // The Id is searched in the table's row order, and that index is converted
                         // to a view handle, so sorting or filtering in the view is taken into
                         // account.
-                        for (Int32 i = 0; i < dr2.Rows.Count; i++)
+                        for (Int32 i = 0; i < dtGrid.Rows.Count; i++)
                         {
-                            if ((Int32)dr2.Rows[i]["Id"] == flTerminal)
-                                flTerminal2 = i;
+                            if ((Int32)dtGrid.Rows[i]["Id"] == idPoprzedni)
+                                indeksPoprzedniego = i;
                         }
 
-                        if (flTerminal2 >= 0)
-                            mainView.FocusedRowHandle = mainView.GetRowHandle(flTerminal2);
+                        if (indeksPoprzedniego >= 0)
+                            mainView.FocusedRowHandle = mainView.GetRowHandle(indeksPoprzedniego);
 
                         else
                         {
                             // When the old row is gone, the old position is used if it still
                             // exists. Otherwise the last row is focused.
-                            if (flRodlo < mainView.RowCount)
-                                mainView.FocusedRowHandle = flRodlo;
+                            if (wierszPoprzedni < mainView.RowCount)
+                                mainView.FocusedRowHandle = wierszPoprzedni;
                             else
                                 mainView.FocusedRowHandle = mainView.RowCount - 1;
                         }
@@ -669,22 +669,22 @@ namespace Pelmeto
         {
             try
             {
-                Int32 flTerminal = 0;
+                Int32 id = 0;
 
                 if (akcja == eAction.Edytuj)
                 {
-                    flTerminal = (Int32)mainView.GetFocusedRowCellValue("Id");
+                    id = (Int32)mainView.GetFocusedRowCellValue("Id");
                 }
                 else if (akcja == eAction.Powiel)
                 {
-                    flTerminal = (Int32)mainView.GetFocusedRowCellValue("Id");
+                    id = (Int32)mainView.GetFocusedRowCellValue("Id");
                 }
 
                 switch (FlTabl)
                 {
                     case eTabl.Zzzqa_Ama_UstUslug:
                         
-                        if (new FrmAddUstUslug(akcja, flTerminal).ShowDialog() == DialogResult.OK)
+                        if (new FrmAddUstUslug(akcja, id).ShowDialog() == DialogResult.OK)
                             OdswierzWidok(true, true);
                         break;
                 }

@@ -388,7 +388,7 @@ namespace Pelmeto
 						formTitle = "Drukowanie etykiet do zleceń produkcyjnych";
 					FrmPasekPostepu fPP = new FrmPasekPostepu(formTitle);
 					// The order of these items must match the indexes read back in
-					// DrukowanieOfert, 0 through 6.
+					// DrukowanieRaportow, 0 through 6.
 					fPP.Worker.ListaObiektow.Add(rowsChecked);
 					fPP.Worker.ListaObiektow.Add(path);
 					fPP.Worker.ListaObiektow.Add(frmSd.SposobDruku);
@@ -397,19 +397,19 @@ namespace Pelmeto
 					fPP.Worker.ListaObiektow.Add(frmSd.NiePytaj);
 					fPP.Worker.ListaObiektow.Add(frmSd.IloscKopii);
 
-					fPP.Worker.DoWork += DrukowanieOfert;
+					fPP.Worker.DoWork += DrukowanieRaportow;
 
 					fPP.ShowDialog();
 				}
 			}
 		}
 
-		private void DrukowanieOfert(object sender, DoWorkEventArgs e)
+		private void DrukowanieRaportow(object sender, DoWorkEventArgs e)
 		{
 			WorkerPasek workerPasek = sender as WorkerPasek;
 			DataRow[] rowsChecked = workerPasek.ListaObiektow[0] as DataRow[];
 			string path = (string)workerPasek.ListaObiektow[1];
-			enu.SposobDruku sdAppend = (enu.SposobDruku)workerPasek.ListaObiektow[2];
+			enu.SposobDruku sposobDruku = (enu.SposobDruku)workerPasek.ListaObiektow[2];
 			eDruk typDruku = (eDruk)workerPasek.ListaObiektow[3];
 			string pracownik = (string)workerPasek.ListaObiektow[4];
 			
@@ -432,23 +432,23 @@ namespace Pelmeto
 						string.Format("{0} z {1}: {2}", (p += 1) / 2 + 1, rowsChecked.Length, row[t.Get(t.zp.ZpNumerPelny)]);
 					workerPasek.ReportProgress(p * 50 / rowsChecked.Length, displayMess);
 
-					XtraReport zam = null;
+					XtraReport raport = null;
 					if (typDruku == eDruk.WydanieZewn)
 					{
 						// Prints copies 1 through iloscKopii, passing the copy number to the
 						// report. Zero copies prints nothing.
 						for (int i = 1; !(i > iloscKopii); i++)
 						{
-							zam = new RepWydanieZewn((int)row["Id"], i);
-							Report0.Drukowanie(zam, sdAppend, path, zam.DisplayName, false, this);
+							raport = new RepWydanieZewn((int)row["Id"], i);
+							Report0.Drukowanie(raport, sposobDruku, path, raport.DisplayName, false, this);
 						}
 					}
 					else if (typDruku == eDruk.Zlecenie)
 					{
 						for (int i = 1; !(i > iloscKopii); i++)
 						{
-							zam = new RepZlecProd((int)row["Id"], i);
-							Report0.Drukowanie(zam, sdAppend, path, zam.DisplayName, false, this);
+							raport = new RepZlecProd((int)row["Id"], i);
+							Report0.Drukowanie(raport, sposobDruku, path, raport.DisplayName, false, this);
 						}
 					}
 					else if (typDruku == eDruk.ZlecenieNaklejka)
@@ -458,8 +458,8 @@ namespace Pelmeto
 						DataTable dtZlecInfo = MsSqlU.ExeComToDataTable(sqlZpInfo);
 						foreach(DataRow rowLabel in dtZlecInfo.Rows)
 						{
-							zam = new RepZlecenieEtykieta((int)rowLabel["Id"], typEtykiety);
-							Report0.Drukowanie(zam, sdAppend, path, zam.DisplayName, false, this);
+							raport = new RepZlecenieEtykieta((int)rowLabel["Id"], typEtykiety);
+							Report0.Drukowanie(raport, sposobDruku, path, raport.DisplayName, false, this);
 						}
 					}
 					workerPasek.ReportProgress(++p * 50 / rowsChecked.Length, displayMess + " - wydrukowano");
@@ -471,7 +471,7 @@ namespace Pelmeto
 			}
 			// The output folder is opened only for file-saving modes and only when the option on
 			// the print dialog was set.
-			if ((int)sdAppend >= 4 && niePytaj)
+			if ((int)sposobDruku >= 4 && niePytaj)
 				System.Diagnostics.Process.Start(path);
 		}
 
@@ -494,12 +494,12 @@ namespace Pelmeto
 			(sender as Control).Select();
 		}
 
-		private void nbWidKontrahenci_LinkClicked(object sender, NavBarLinkEventArgs e)
+		private void nbWidRozrachunki_LinkClicked(object sender, NavBarLinkEventArgs e)
 		{
 			FlTabl = eTabl.Zest_Rozrachunki;
 		}
 
-		private void nbWidRozrachWgKh_LinkClicked(object sender, NavBarLinkEventArgs e)
+		private void nbWidZlecProd_LinkClicked(object sender, NavBarLinkEventArgs e)
 		{
 			FlTabl = eTabl.Zzzqa_Ama_ZlecProd;
 		}

@@ -19,10 +19,10 @@ namespace Pelmeto
         /// </summary>
         public en.TypEtykiety TypEtykiety
         {
-            get { return (en.TypEtykiety)radioGroupSposobDruku.EditValue; }
+            get { return (en.TypEtykiety)radioGroupTypEtykiety.EditValue; }
         }
 
-        private void FrmWyborParDruk_FormClosing(object sender, FormClosingEventArgs e)
+        private void FrmWyborTypuDrukuEtykiet_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (DialogResult == DialogResult.OK)
                 try

@@ -53,7 +53,7 @@ namespace Pelmeto.Tests
                 }
                 if (f is FrmWyborTypuDrukuEtykiet)
                 {
-                    Pole<RadioGroup>(f, "radioGroupSposobDruku").EditValue = Etykieta;
+                    Pole<RadioGroup>(f, "radioGroupTypEtykiety").EditValue = Etykieta;
                     return DialogResult.OK;
                 }
                 Log.Add(f.Text);
@@ -121,7 +121,7 @@ namespace Pelmeto.Tests
             Directory.CreateDirectory(k);
             var w = new WorkerPasek();
             w.ListaObiektow.AddRange(new object[] { Dane(f).Select("colCheck = 1"), k, enu.SposobDruku.ZapiszPdf, typ, "", false, kopie });
-            Wywolaj(f, "DrukowanieOfert", w, new DoWorkEventArgs(null));
+            Wywolaj(f, "DrukowanieRaportow", w, new DoWorkEventArgs(null));
             return k;
         }
 
