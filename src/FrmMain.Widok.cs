@@ -575,12 +575,12 @@ namespace Pelmeto
         }
 
         /// <summary>
-        /// Shows only the action links that apply to the current view; the value 0 is treated like
+        /// Shows only the action links that apply to the current view; NieWybrano is treated like
         /// the read only views.
         /// </summary>
         private void UstawPrzyciskiGrid()
         {
-            if ((int)_flTabl == 0 ||
+            if (_flTabl == eTabl.NieWybrano ||
                 _flTabl == eTabl.Zest_Rozrachunki ||
                 _flTabl == eTabl.Zzzqa_Ama_Dziennik ||
                 _flTabl == eTabl.Zzzqa_Ama_Uprawnienia)

@@ -361,9 +361,9 @@ namespace Pelmeto
 			{
 				bool flNeedFolder = true;
 				string path = string.Empty;
-				// Modes 4 and above need a target folder. Cancelling the folder dialog cancels
+				// The saving modes need a target folder. Cancelling the folder dialog cancels
 				// printing.
-				if ((int)frmSd.SposobDruku >= 4)
+				if (frmSd.SposobDruku >= enu.SposobDruku.ZapiszPdf)
 				{
 					using (FolderBrowserDialog fBD = new FolderBrowserDialog())
 					{
@@ -471,7 +471,7 @@ namespace Pelmeto
 			}
 			// The output folder is opened only for file-saving modes and only when the option on
 			// the print dialog was set.
-			if ((int)sposobDruku >= 4 && niePytaj)
+			if (sposobDruku >= enu.SposobDruku.ZapiszPdf && niePytaj)
 				System.Diagnostics.Process.Start(path);
 		}
 
