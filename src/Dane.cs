@@ -17,7 +17,7 @@ namespace Pelmeto
                 }
 
                 string com = "INSERT INTO " + eTabl.Zzzqa_Ama_Dziennik + "(" + t.dz.DzIdPracownika + ", " + t.dz.DzIdWiersza1 + ", " + t.dz.DzIdWiersza2 + ", " + t.dz.DzOperacja + ", " + t.dz.DzPolecenie + ", " + t.dz.DzTabela + ") " +
-                "VALUES(" + glo.IdZalogowany + ", " + kU.s(IdWiersza1) + ", " + kU.s(IdWiersza2) + ", " + (byte)operacja + ", " + kU.s((object)command) + ", " + (int)tabela + ")";
+                "VALUES(" + glo.IdZalogowany + ", " + kU.s(IdWiersza1) + ", " + kU.s(IdWiersza2) + ", " + (byte)operacja + ", " + kU.s(command) + ", " + (int)tabela + ")";
 
                 return ExeCom(com);
             }

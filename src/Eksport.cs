@@ -108,9 +108,7 @@ namespace Pelmeto
             sbPlik.Append("|");
             sbPlik.Append("1");
             sbPlik.Append("|");
-            string tmpTyt = Przytnij(tytulem.Replace("|", ""),140);
-            
-            sbPlik.Append(tmpTyt);
+            sbPlik.Append(Przytnij(tytulem.Replace("|", ""),140));
             sbPlik.Append("|");
             sbPlik.Append(DateTime.Today.ToString("dd-MM-yyyy"));
             sbPlik.Append("|\r\n");
@@ -250,9 +248,7 @@ namespace Pelmeto
 
         private static string UsunZnakiZastrzezone(Object item)
         {
-            
-            string s = Regex.Replace(item.ToString(), @"\||""", "").Replace(",", " ");
-            return s;
+            return Regex.Replace(item.ToString(), @"\||""", "").Replace(",", " ");
         }
 
         private static string str4x35(string txt)
@@ -261,7 +257,7 @@ namespace Pelmeto
 
             txt = UsunZnakiZastrzezone(txt);
 
-            MatchCollection mc = (Regex.Matches(txt, @".{0,34}\b"));
+            MatchCollection mc = Regex.Matches(txt, @".{0,34}\b");
 
             int liczWiersz = 1;
 

@@ -373,7 +373,7 @@ namespace Pelmeto
               + t.pa.PaDate3 + " = " + kU.d(date3.DateTime) + ", " + t.pa.PaDate4 + " = " + kU.d(date4.DateTime) + ", "
               + t.pa.PaTxt1 + " = " + kU.s(txtGrid1.Text) + ", " 
               + t.pa.PaCheckedCombo1 + " = " + kU.s(checkCombo1.EditValue) + ", " + t.pa.PaCheckedCombo2 + " = " + kU.s(checkCombo2.EditValue) + " "
-              + "WHERE " + t.pa.PaIdView + " = " + (int)_flTabl + "";
+              + "WHERE " + t.pa.PaIdView + " = " + (int)_flTabl;
             MsSqlU.ExeCom(com);
 
             //dodane dla wylaczania sfer

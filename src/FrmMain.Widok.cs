@@ -122,15 +122,15 @@ namespace Pelmeto
                 viewLevel2.RowCellClick += new RowCellClickEventHandler(viewLevel2_RowCellClick);
                 UstawienieRegulSprawdzania();
 
-                ((BaseEdit)lookGrid1).EditValueChanged += new EventHandler(filtr_EditValueChanged);
-                ((BaseEdit)lookGrid3).EditValueChanged += new EventHandler(filtr_EditValueChanged);
-                ((BaseEdit)lookGrid4).EditValueChanged += new EventHandler(filtr_EditValueChanged);
-                ((BaseEdit)date1).EditValueChanged += new EventHandler(filtr_EditValueChanged);
-                ((BaseEdit)date2).EditValueChanged += new EventHandler(filtr_EditValueChanged);
-                ((BaseEdit)date3).EditValueChanged += new EventHandler(filtr_EditValueChanged);
-                ((BaseEdit)date4).EditValueChanged += new EventHandler(filtr_EditValueChanged);
-                ((BaseEdit)checkCombo1).EditValueChanged += new EventHandler(filtr_EditValueChanged);
-                ((BaseEdit)checkCombo2).EditValueChanged += new EventHandler(filtr_EditValueChanged);
+                lookGrid1.EditValueChanged += new EventHandler(filtr_EditValueChanged);
+                lookGrid3.EditValueChanged += new EventHandler(filtr_EditValueChanged);
+                lookGrid4.EditValueChanged += new EventHandler(filtr_EditValueChanged);
+                date1.EditValueChanged += new EventHandler(filtr_EditValueChanged);
+                date2.EditValueChanged += new EventHandler(filtr_EditValueChanged);
+                date3.EditValueChanged += new EventHandler(filtr_EditValueChanged);
+                date4.EditValueChanged += new EventHandler(filtr_EditValueChanged);
+                checkCombo1.EditValueChanged += new EventHandler(filtr_EditValueChanged);
+                checkCombo2.EditValueChanged += new EventHandler(filtr_EditValueChanged);
 
                 bbSkrotDodaj.ItemClick += llblDodaj_OpenLink;
                 bbSkrotEdytuj.ItemClick += llblEdytuj_OpenLink;
@@ -531,7 +531,7 @@ namespace Pelmeto
                 if (_flTabl == eTabl.NieWybrano)
                 {
                     gridMain.DataSource = null;
-                    (gridMain.MainView as GridView).Columns.Clear();
+                    mainView.Columns.Clear();
                 }
 
                 gridMain.Select();

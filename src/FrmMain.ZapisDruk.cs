@@ -140,7 +140,7 @@ namespace Pelmeto
 								#endregion
 
 								//Tworzenie wierszy przelewów dla każdego kontrahenta
-								foreach (var item in rowsChecked.GroupBy<DataRow, object>(x => x["IdKh"]))
+								foreach (var item in rowsChecked.GroupBy(x => x["IdKh"]))
 								{
 									System.Data.DataTable trans = item.CopyToDataTable();
 									DaneDoPrzelewu daneKh = new DaneDoPrzelewu();

@@ -1,11 +1,7 @@
-#region
-
 using System;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using Pelmeto.Utils;
-
-#endregion
 
 namespace Pelmeto
 {
@@ -99,7 +95,7 @@ namespace Pelmeto
             }
 
             // wyświetlenie 
-            base.DisplayName = drDanePozZlec[t.zp.ZpNumerPelny.ToString()].ToString().Replace("/", "-") +
+            DisplayName = drDanePozZlec[t.zp.ZpNumerPelny.ToString()].ToString().Replace("/", "-") +
                                "_" + drDanePozZlec[gtU.tw.tw_Symbol.ToString()].ToString().Replace("/", "-")
                                    .Replace(" ", "-").Replace("\\", "-") + "_" + drDanePozZlec[t.zpi.ZpiId.ToString()];
         }
