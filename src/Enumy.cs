@@ -9,7 +9,7 @@ namespace Pelmeto
         WyslijWiad = 4,
     }
 
-    public enum eDniTygonia
+    public enum eDniTygodnia
     {
         N = 0,
         Pn = 1,

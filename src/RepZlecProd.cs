@@ -71,7 +71,7 @@ namespace Pelmeto
             int czasP = (int)dr[t.zp.ZpCzasPlanowany.ToString()];
             int czasF = (int)dr[t.zp.ZpCzasFaktyczny.ToString()];
             // Minutes are split into hours and remainder, so 135 prints "2 godz. 15 min." and 60
-            // prints "2 godz." without minutes; zero leaves the cell empty.
+            // prints "1 godz." without minutes; zero leaves the cell empty.
             cellCzasPlan.Text = (czasP / 60 > 0 ? (czasP / 60) + " godz. " : "") + (czasP % 60 > 0 ? (czasP % 60) + " min." : "");
             // Actual time is printed only when positive, so an unfinished order keeps a blank cell
             // to fill in by hand.
